@@ -1,17 +1,13 @@
 using Microsoft.Win32;
 
-using NetSpot.About;
 using NetSpot.Activation;
-using NetSpot.Background;
 using NetSpot.Controls;
 using NetSpot.Core;
 using NetSpot.Core.Activation;
-using NetSpot.Core.BugTracker;
 using NetSpot.Core.Diagnostics;
 using NetSpot.Discover;
 using NetSpot.Forms;
 using NetSpot.Localization;
-using NetSpot.Managed;
 using NetSpot.Preferences;
 using NetSpot.Properties;
 using NetSpot.Reporter;
@@ -381,9 +377,9 @@ namespace NetSpot
 
 						#region Undo
 						case Keys.Z:
-							// Ctrl+Z is honoured only in calibration mode. In other work modes it
-							// is ignored.
-							if (SurveyView.SurveyWorkView.Mode == SurveyViewWork.Mode.Calibration)
+							// Ctrl+Z is honoured only in scan mode, where it removes the last scan
+							// point. In other work modes it is ignored.
+							if (SurveyView.SurveyWorkView.Mode == SurveyWorkView.ViewMode.Scan)
 								SurveyView.SurveyWorkView.Undo();
 							break;
 						#endregion
@@ -1254,7 +1250,9 @@ namespace NetSpot
 				return;
 			} // if
 
-			ExportBtn.Enabled = SurveyView.CanExport;
+			// In Discover mode the button belongs to Discover export.
+			if (CurrentMode == Mode.Survey)
+				ExportBtn.Enabled = SurveyView.CanExport;
 		}
 
 		private void SurveyView_IsWorkViewBusyChanged(object sender, EventArgs e)
@@ -1275,7 +1273,8 @@ namespace NetSpot
 		/// </summary>
 		public bool PreFilterMessage(ref Message m)
 		{
-			if (m.Msg == 0x020a) // WM_MOUSEWHEEL, find the control at screen position m.LParam
+			// user32 exists on Windows only.
+			if (m.Msg == 0x020a && Environment.OSVersion.Platform == PlatformID.Win32NT) // WM_MOUSEWHEEL, find the control at screen position m.LParam
 			{
 				// The screen position is packed into LParam: the low 16 bits are x and the high 16
 				// bits are y. For example, 0x00C80064 gives x = 100 and y = 200.
@@ -1357,6 +1356,11 @@ namespace NetSpot
 		/// </summary>
 		private void SurveyView_WorkModeChanged(object sender, EventArgs e)
 		{
+			// A project loaded in the background (autosave restore) must not change Discover's
+			// toolbar; SurveyBtn_ToggledChanged applies the rule on entering Survey.
+			if (CurrentMode != Mode.Survey)
+				return;
+
 			switch (SurveyView.WorkMode)
 			{
 				case SurveyWorkView.ViewMode.Visualization:

@@ -10,9 +10,8 @@ using NetSpot.Forms;
 using NetSpot.Localization;
 using NetSpot.Properties;
 using NetSpot.Survey;
-using NetSpot.Survey.II.Snapshot;
 using NetSpot.Survey.Specialized;
-using Utils;
+using NetSpot.Core.Survey;
 using Button = NetSpot.Controls.Button;
 using DialogResult = System.Windows.Forms.DialogResult;
 using IWin32Window = System.Windows.Forms.IWin32Window;
@@ -59,7 +58,7 @@ namespace NetSpot
                     mapImage = Resources.Srv_SampleMap_3468x2400;
                     isCreationPossible = true;
                 }
-                else if (ZoneCreationPage.CurrentMapSourceType == MapSourceType.Blueprint)
+                else if (ZoneCreationPage.CurrentMapSourceType == MapSourceType.Blank)
                 {
                     int mapWidthInMeters = (int)MapUnitsConverter.Convert(ZoneCreationPage.MapWidth, ZoneCreationPage.CurrentMapUnits, MapUnits.Meters);
                     int mapHeightInMeters = (int)MapUnitsConverter.Convert(ZoneCreationPage.MapHeight, ZoneCreationPage.CurrentMapUnits, MapUnits.Meters);
@@ -803,7 +802,7 @@ namespace NetSpot
                         data = null;
 
                     UpdateDataListWithData(data);
-                    if (Settings.Default.Visualization == (int)VisualizationType.ByPhyMode)
+                    if (Settings.Default.Visualization == (int)VisualizationType.PhyModeCoverage)
                         UpdatePhyModeLegend(data);
                 }
             }
@@ -812,7 +811,7 @@ namespace NetSpot
                 if (SurveyWorkView.Mode == SurveyWorkView.ViewMode.Visualization)
                 {
                     UpdateDataListWithData(null);
-                    if (Settings.Default.Visualization == (int)VisualizationType.ByPhyMode)
+                    if (Settings.Default.Visualization == (int)VisualizationType.PhyModeCoverage)
                         UpdatePhyModeLegend(null);
                 }
             }

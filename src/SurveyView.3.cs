@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using NetSpot.Core.Activation;
 using NetSpot.Controls;
 using NetSpot.Localization;
-using NetSpot.Core.Report;
 using NetSpot.Reporter;
 using NetSpot.Survey;
 using NetSpot.Core.Survey;
@@ -322,7 +321,7 @@ namespace NetSpot
                         title = WlanNetwork.SecurityModeString(n.Security);
                         break;
                     case GroupingType.FrequencyBand:
-                        title = n.Band == SurveyFrequencyBandType.SurveyFrequencyBand24GHz ? 
+                        title = n.Band == WlanNetwork.FrequencyBand.Band24GHz ? 
                             string.Format(Lang.SRV_LEGEND_BAND_FORMAT, 2.4, Lang.GLOB_GHZ) : 
                             string.Format(Lang.SRV_LEGEND_BAND_FORMAT, 5, Lang.GLOB_GHZ);
                         break;
@@ -526,7 +525,7 @@ namespace NetSpot
                 // division yields infinity or NaN, and both fall through to green.
                 var scannedPercentage = (double) network.FoundCount/totalNumberOfScans;
 
-                var secured = network.Security != WlanNetworkSecurityMode.OPEN;
+                var secured = network.Security != WlanNetwork.SecurityMode.Open;
                 // From 1.5x scale the 24x24 icons are used; otherwise the 12x12 icons, to limit
                 // blurring when scaled.
                 var highDpi = dpi.X >= 1.5f;

@@ -7,7 +7,6 @@ using NetSpot.Core.Activation;
 using NetSpot.Localization;
 using NetSpot.Properties;
 using NetSpot.Controls;
-using NetSpot.Devices;
 using NetSpot.Forms;
 using MenuItem = NetSpot.Controls.MenuItem;
 

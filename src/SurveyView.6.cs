@@ -2,16 +2,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Windows;
 using Microsoft.VisualBasic;
-using NetSpot.Model;
-using NetSpot.Model.AP;
-using NetSpot.Model.Wifi;
-using NetSpot.Model.Wifi.Survey;
 using NetSpot.Properties;
-using NetSpot.Service;
 using NetSpot.Survey;
-using NetSpot.Wifi;
-using NetSpot.Wifi.Events;
-using Channel = NetSpot.Wifi.Channel;
 
 namespace NetSpot
 {

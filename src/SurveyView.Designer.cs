@@ -79,7 +79,7 @@ namespace NetSpot
             this.ZoneCreationPage = new NetSpot.Survey.ZoneCreationPageControl();
             this.SnapshotsWorkViewLayout = new System.Windows.Forms.TableLayoutPanel();
             this.SurveySnapshotListControl = new NetSpot.Controls.SnapshotListControl();
-            this.SurveyWorkView = new NetSpot.Survey.SurveyWorkView();
+            this.SurveyWorkView = new NetSpot.SurveyWorkView();
             this.ProgressView = new NetSpot.Survey.ProgressView();
             this.m_Project_OpenFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.m_RecentProjects_ToolTip = new System.Windows.Forms.ToolTip(this.components);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.ComponentModel;
 using System.Runtime.Versioning;
-using Reporter;
 using NetSpot.Core.Activation;
 using NetSpot.Core.Survey;
 using NetSpot.Controls;
@@ -31,7 +30,6 @@ namespace NetSpot
     private ProjectManagement m_ProjectManagement;
     private bool m_HasSurvey;
 
-    private System.ComponentModel.IContainer components;
     private CustomSplitContainer splitContainer1;
     private ToggleButton m_StopResume_Button;
     private NetSpotTreeView NetworksTreeView;
@@ -41,7 +39,7 @@ namespace NetSpot
     private NetSpot.Controls.Button m_OpenProject_Button;
     private NetSpot.Controls.Button m_Undo_Button;
     private BorderedPanel footerPanelSurveySettings;
-    private NumericUpDown CalibrationNumericUpDown;
+    private System.Windows.Forms.NumericUpDown CalibrationNumericUpDown;
     private NetSpot.Controls.Label CalibrationLabel;
     private TableLayoutPanel tableLayoutPanel1;
     private BorderedPanel sidebarFooterPanel;

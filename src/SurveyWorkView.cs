@@ -139,6 +139,16 @@ namespace NetSpot
       Calibration
     }
 
+    /// <summary>
+    /// The scan point marker setting (Settings.ScanPointMarkerType).
+    /// </summary>
+    public enum MarkerType
+    {
+      WithoutMerkers = ScanPointMarkerStyle.None,
+      SimpleMarkers = ScanPointMarkerStyle.Simple,
+      DetailedMarkers = ScanPointMarkerStyle.Detailed
+    }
+
       /// <summary>
       /// Initializes a new instance of the <see cref="SurveyWorkView"/> class.
       /// </summary>
@@ -885,11 +895,11 @@ namespace NetSpot
               break;
 
             case VisualizationType.LowHttpsDownload:
-              cmd = new TroubleshootingVisualizationParameters(cType, this.SurveyData.SelectedBssids, settings.IsBgGrayedOut, settings.VisualDownloadCritical, settings.VisualDownloadAcceptable);
+              cmd = new TroubleshootingVisualizationParameters(cType, this.SurveyData.SelectedBssids, settings.IsBgGrayedOut, settings.VisualDownloadCritical / Math.Pow(10, 6), settings.VisualDownloadAcceptable / Math.Pow(10, 6));
               break;
 
             case VisualizationType.LowHttpsUpload:
-              cmd = new TroubleshootingVisualizationParameters(cType, this.SurveyData.SelectedBssids, settings.IsBgGrayedOut, settings.VisualUploadCritical, settings.VisualUploadAcceptable);
+              cmd = new TroubleshootingVisualizationParameters(cType, this.SurveyData.SelectedBssids, settings.IsBgGrayedOut, settings.VisualUploadCritical / Math.Pow(10, 6), settings.VisualUploadAcceptable / Math.Pow(10, 6));
               break;
 
             default:

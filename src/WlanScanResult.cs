@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using NetSpot.Core.Diagnostics;
 using NetSpot.Survey.II;
-using NetSpot.Survey.RF;
 using NetSpotWiFi;
 
 namespace NetSpot

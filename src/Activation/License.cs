@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using NetSpot.Core.Activation;
 
 namespace NetSpot.Activation
 {

@@ -320,7 +320,7 @@ namespace NetSpot.Discover {
       return result;
     }
     private void UpdateConnectedNetwork() {
-      var bssid = this.Scanner.GetConnectedNetworkBssid();
+      var bssid = Scanner.GetConnectedNetworkBssid();
       var connectedNetwork = this.Rows.Find(o => o.Bssid == bssid);
       if (connectedNetwork != this.ConnectedNetwork) {
         if (this.ConnectedNetwork != null) {
@@ -346,7 +346,7 @@ namespace NetSpot.Discover {
           // A network is auto-checked only on its first appearance. This happens when its SSID is
           // familiar or its BSSID was checked when the view was last deactivated.
           if (
-            this.Scanner.IsFamiliarSsid(pair.Value.Ssid) ||
+            Scanner.IsFamiliarSsid(pair.Value.Ssid) ||
             this.IsNetworkWasCheckedPreviousTime(pair.Key)
           ) {
             checkNetworks.Add(pair.Value);
@@ -470,6 +470,7 @@ namespace NetSpot.Discover {
       var row = key == null ? null : this.Rows.Find(o => o.Key == key);
       if (row != null) {
         int i = this.Rows.IndexOf(row);
+        this.Grid.ClearSelection(); // Mono keeps the row at the old index selected too
         this.Grid.Rows[i].Selected = true;
         if (scroll) {
           int firstVisibleRow = this.Grid.FirstDisplayedScrollingRowIndex;
@@ -630,7 +631,7 @@ namespace NetSpot.Discover {
     /// </summary>
     private void UpdateViewport() {
       if (this.LastScanNumber == 0) {
-        if (!this.Scanner.Ready) {
+        if (!Scanner.Ready) {
           // The layout is only rearranged when the screen type changes, not on every update.
           if (this.ErrorMessage.AppearanceType != ErrorMessageScreen.Types.NoConnetionMessage) {
             this.ErrorMessage.AppearanceType = ErrorMessageScreen.Types.NoConnetionMessage;
@@ -1076,16 +1077,16 @@ namespace NetSpot.Discover {
       if (btn.Toggled) {
         btn.Text = Lang.DSCV_BTN_PAUSE;
         // The scanner is created lazily by the parent form, which must be a NetSpotMainForm.
-        if (this.Scanner.Provider == null) {
+        if (Scanner.Provider == null) {
           (this.ParentForm as NetSpotMainForm).InitializeWlanScanner();
         }
-        if (this.Scanner.TryStart()) {
+        if (Scanner.TryStart()) {
           this.UpdateViewport();
         }
       }
       else {
         btn.Text = Lang.DSCV_BTN_RESUME;
-        if (this.Scanner.TryStop()) {
+        if (Scanner.TryStop()) {
           this.ProcessScanPause();
         }
       }
@@ -1113,7 +1114,7 @@ namespace NetSpot.Discover {
       this.Grid.Invalidate();
     }
     private void FilterBox_TextChanged(object sender, EventArgs e) {
-      this.FilterRows((sender as TextBox).Text);
+      this.FilterRows((sender as System.Windows.Forms.TextBox).Text);
     }
     private void Scanner_ConnectedNetworkBssidChanged(object sender, EventArgs e) {
       if (this.InvokeRequired) {

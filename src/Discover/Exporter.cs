@@ -60,14 +60,14 @@ namespace NetSpot.Discover
             // The timestamp has one-second resolution, so two exports within the same second reuse
             // one subfolder and the later files overwrite the earlier ones.
             var subfolderName = $"NetSpot-Export-{DateTime.Now.ToString(@"dd-MM-yyyy-HH-mm-ss")}";
-            // Trailing backslashes are trimmed so "C:\out" and "C:\out\" give the same path.
-            Directory.CreateDirectory(folder.TrimEnd('\\') + "\\" + subfolderName);
+            // Path.Combine gives the same path for "C:\out" and "C:\out\", on every platform.
+            Directory.CreateDirectory(Path.Combine(folder, subfolderName));
 
             foreach(var networkDescriptor in DescriptorList)
             {
                 if (networkDescriptor.IsExportable)
                     File.WriteAllText(
-                        folder.TrimEnd('\\') + "\\" + subfolderName + "\\" + networkDescriptor.Name.Replace(':', '-') + ".csv", 
+                        Path.Combine(folder, subfolderName, networkDescriptor.Name.Replace(':', '-') + ".csv"),
                         networkDescriptor.GetHistotyInCsvFormat());
             }
 

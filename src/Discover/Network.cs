@@ -545,7 +545,7 @@ namespace NetSpot.Discover
 			// The vendor lookup receives the raw BSSID, not the upper-cased copy.
 			Vendor = Vendors.Current.GetShortVendorNameFrom(prototype.BSSID);
 			Security = WlanNetwork.SecurityModeString(prototype.Security);
-			IsSecured = prototype.Security != NetworkSecurityType.Open;
+			IsSecured = prototype.Security != WlanNetwork.SecurityMode.Open;
 			Mode = prototype.PHYModeMax;
 
 			// Only width of the primary channel is filled.

@@ -1556,7 +1556,7 @@ namespace NetSpot.Reporter
 			this.Tab_System.TabIndex = 0;
 			this.Tab_System.ToolbarVisible = false;
 			this.Tab_System.UseWaitCursor = true;
-			this.Tab_System.ViewBorderColor = System.Drawing.Color.FromArgb (122, 122, 122);
+			typeof (PropertyGrid).GetProperty ("ViewBorderColor")?.SetValue (this.Tab_System, System.Drawing.Color.FromArgb (122, 122, 122)); // not in Mono
 			// 
 			// Tab_Preferences
 			// 
@@ -1574,7 +1574,7 @@ namespace NetSpot.Reporter
 			this.Tab_Preferences.TabIndex = 0;
 			this.Tab_Preferences.ToolbarVisible = false;
 			this.Tab_Preferences.UseWaitCursor = true;
-			this.Tab_Preferences.ViewBorderColor = System.Drawing.Color.FromArgb (122, 122, 122);
+			typeof (PropertyGrid).GetProperty ("ViewBorderColor")?.SetValue (this.Tab_Preferences, System.Drawing.Color.FromArgb (122, 122, 122)); // not in Mono
 			this.Tab_Preferences.Visible = false;
 			// 
 			// Tab_Events

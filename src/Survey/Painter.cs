@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using NetSpot.Core.Survey;
 using NetSpot.Properties;
 
 namespace NetSpot.Survey
@@ -20,7 +21,7 @@ namespace NetSpot.Survey
 		///   A reference to <see cref="SurveyData"/> object, that serves as data source.
 		/// </param>
 		/// <param name="marker">
-		///   A <see cref="ScanPointMarkerType"/> that specifies the type of Wi-Fi scan point
+		///   A <see cref="ScanPointMarkerStyle"/> that specifies the type of Wi-Fi scan point
 		///   markers, drawn on the image.
 		/// </param>
 		/// <param name="useScaled">
@@ -32,7 +33,7 @@ namespace NetSpot.Survey
 		///   or <see langword="null"/> if an error occurs.
 		/// </returns>
 		//
-		public static Image GetSurveyedRegionImage(Size size, SurveyData snapshot, ScanPointMarkerType marker, bool useScaled)
+		public static Image GetSurveyedRegionImage(Size size, SurveyData snapshot, ScanPointMarkerStyle marker, bool useScaled)
 		{
 			Image result;
 
@@ -56,10 +57,10 @@ namespace NetSpot.Survey
 
 				switch (marker)
 				{
-				case ScanPointMarkerType.Simple:
+				case ScanPointMarkerStyle.Simple:
 					marker2 = useScaled ? Resources.Srv_Point_24x36 : Resources.Srv_Point_12x18;
 						break;
-				case ScanPointMarkerType.Detailed:
+				case ScanPointMarkerStyle.Detailed:
 						marker2 = useScaled ? Resources.Srv_DetailedPoint_64x82 : Resources.Srv_DetailedPoint_32x41;
 						break;
 				default:
@@ -142,7 +143,7 @@ namespace NetSpot.Survey
 
 			// The region comes back in map coordinates, so it is scaled by output size over map
 			// size: a 1000x500 map drawn into 2400x1600 gives sx 2.4 and sy 3.2.
-			Region region = snapshot.GetSurveyedRegion(1.0);
+			Region region = Program.Base.Painter.GetSurveyedRegion(snapshot, 1.0);
 
 			// With no region the overlay stays fully transparent and the output shows only the
 			// map.

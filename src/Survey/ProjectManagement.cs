@@ -8,7 +8,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NetSpot.Survey.II;
-using NetSpot.Log;
 
 namespace NetSpot.Survey {
 	/// <summary>
@@ -108,6 +107,7 @@ namespace NetSpot.Survey {
 					OnCurrentZoneChanging(EventArgs.Empty);
 					CurrentSnapshot = null;
 					__CurrentZone = value;
+					CurrentSnapshot = (value != null && value.Count != 0) ? value[0] : null;
 					OnCurrentZoneChanged(EventArgs.Empty);
 				}
 			}
@@ -425,7 +425,7 @@ namespace NetSpot.Survey {
 			}
 			FileStream fs;
 			try {
-				fs = File.OpenWrite(filepath);
+				fs = File.Create(filepath);
 			} catch(Exception ex) {
 				Program.Debugger.Log(Core.Diagnostics.ImportanceType.Warning, ex, "Could not open the file for writing.");
 				fs = null;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms.Design;
 using NetSpot.Survey.II;
-using NetSpot.Log;
-using NetSpot.Model;
 
 namespace NetSpot.Survey {
 	/// <summary>

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Threading;
-using Reporter;
 using NativeWifi;
-using NativeWifi.Win32Api;
 using NetSpot.Core.Diagnostics;
 using NetSpot.Core.Activation;
-using NetSpot.Core.Infrastructure;
 using NetSpotWiFi;
 
 namespace NetSpot.Wlan

@@ -4,7 +4,8 @@ using System.Text.RegularExpressions;
 
 using NetSpot.Core.Diagnostics;
 using NetSpot.Core.Survey;
-using NetSpot.Core.Activation.Interop;
+using NetSpot.Activation;
+using NetSpot.Activation.Interop;
 
 namespace NetSpot.Core.Activation
 {
@@ -455,7 +456,7 @@ namespace NetSpot.Core.Activation
 							// Free and Home may switch only to the overall RSSI and
 							// signal-to-interference views; every other edition may use any
 							// visualization.
-							return ((isFree || isHome) && (type_ == VisualizationType.RSSIOverall || type_ == VisualizationType.SignalToInterferenceRatio)) ||
+							return ((isFree || isHome) && (type_ == VisualizationType.Signal || type_ == VisualizationType.SignalToInterferenceRatio)) ||
 							       isProT || isPro || isEntT || isEnt || isUnlimited;
 						}
 						else

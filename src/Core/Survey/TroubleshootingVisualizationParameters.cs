@@ -3,9 +3,9 @@ using System.Collections.Generic;
 namespace NetSpot.Core.Survey
 {
     /// <summary>
-    ///     Visualization parameters for <see cref="VisualizationType.TroubleshootingPower" />,
-    ///     <see cref="VisualizationType.TroubleshootingToA" />, <see cref="VisualizationType.TroubleshootingThroughput" />,
-    ///     <see cref="VisualizationType.TroubleshootingGoodput" /> types.
+    ///     Visualization parameters for <see cref="VisualizationType.LowSignal" />,
+    ///     <see cref="VisualizationType.OverlappingChannels" />, <see cref="VisualizationType.LowHttpsDownload" />,
+    ///     <see cref="VisualizationType.LowHttpsUpload" /> types.
     /// </summary>
     internal class TroubleshootingVisualizationParameters : VisualizationParameters
     {

@@ -23,11 +23,11 @@ namespace NetSpot.Core.Survey
             // enumeration must also be added here.
             switch (type)
             {
-                case VisualizationType.RangeSsid:
-                case VisualizationType.RangeBssid:
-                case VisualizationType.RangeSecurity:
-                case VisualizationType.RangePower:
-                case VisualizationType.RangeAp:
+                case VisualizationType.Signal:
+                case VisualizationType.SignalToInterferenceRatio:
+                case VisualizationType.HttpsDownload:
+                case VisualizationType.HttpsUpload:
+                case VisualizationType.WirelessTransmitRate:
                     return true;
                 default:
                     return false;
@@ -49,9 +49,9 @@ namespace NetSpot.Core.Survey
             // and troubleshooting kinds, fall to false.
             switch (type)
             {
-                case VisualizationType.CoverageUl:
-                case VisualizationType.CoverageDl:
-                case VisualizationType.CoverageBidirectional:
+                case VisualizationType.AccessPointCoverage:
+                case VisualizationType.BandCoverage:
+                case VisualizationType.PhyModeCoverage:
                     return true;
                 default:
                     return false;
@@ -73,10 +73,10 @@ namespace NetSpot.Core.Survey
             // keep both lists in step when adding a troubleshooting kind.
             switch (type)
             {
-                case VisualizationType.TroubleshootingPower:
-                case VisualizationType.TroubleshootingToA:
-                case VisualizationType.TroubleshootingThroughput:
-                case VisualizationType.TroubleshootingGoodput:
+                case VisualizationType.LowSignal:
+                case VisualizationType.OverlappingChannels:
+                case VisualizationType.LowHttpsDownload:
+                case VisualizationType.LowHttpsUpload:
                     return true;
                 default:
                     return false;

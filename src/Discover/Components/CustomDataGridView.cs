@@ -110,7 +110,7 @@ namespace NetSpot.Discover.Components
                     // makes this line throw rather than reset.
                     if (Document[CONFIGURATION_TAG].Attributes[VERSION].InnerText == KEY)
                     {
-                        foreach (XmlElement element in Document[CONFIGURATION_TAG][GRID_TAG].ChildNodes)
+                        foreach (XmlElement element in Document[CONFIGURATION_TAG][GRID_TAG].ChildNodes.OfType<XmlElement>()) // a reloaded layout may hold whitespace nodes
                         {
                             if (element.Name == ColumnConfiguration.TAG)
                             {
@@ -348,6 +348,7 @@ namespace NetSpot.Discover.Components
         private Pen HeaderBackgroundFramePen = new Pen(HeaderBackgroundColor, 1);
         private Pen HeaderBorderPen = new Pen(HeaderBorderColor, 1);
         private Pen SortedHeaderBorderPen = new Pen(Color.Empty, 1);
+        private LinearGradientBrush SortedHeaderBorderBrush; // Held here: under Mono a brush only the pen refers to is collected.
 
         // Geometry.
         private Rectangle HeadersRectangle;
@@ -415,7 +416,7 @@ namespace NetSpot.Discover.Components
 
             HeaderBackgroundOverlayBrush = new LinearGradientBrush(HeadersRectangle, Color.Empty, Color.Empty, LinearGradientMode.Vertical);
             SortedHeaderBackgroundBrush = new LinearGradientBrush(HeadersRectangle, SortedHeaderBackgroundUpperColor, SortedHeaderBackgroundLowerColor, LinearGradientMode.Vertical);
-            SortedHeaderBorderPen.Brush = new LinearGradientBrush(HeadersRectangle, SortedHeaderBorderUpperColor, SortedHeaderBorderLowerColor, LinearGradientMode.Vertical);
+            SortedHeaderBorderPen.Brush = SortedHeaderBorderBrush = new LinearGradientBrush(HeadersRectangle, SortedHeaderBorderUpperColor, SortedHeaderBorderLowerColor, LinearGradientMode.Vertical);
 
             GhostBackgroundStripedBrush = new LinearGradientBrush(PointF.Empty, new PointF(DiscoverView.ScaleFactor.X * GHOST_COLUMN_STRIPE_SIZE, DiscoverView.ScaleFactor.Y * GHOST_COLUMN_STRIPE_SIZE), Color.Empty, Color.Empty) { InterpolationColors = new ColorBlend { Colors = new Color[] { GhostBackgroundOddStripeColor, GhostBackgroundOddStripeColor, GhostBackgroundEvenStripeColor, GhostBackgroundEvenStripeColor }, Positions = new float[] { 0, 0.49f, 0.50f, 1 } } };
 

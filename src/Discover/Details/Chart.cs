@@ -126,6 +126,17 @@ namespace NetSpot.Discover.Details
             }
         }
 
+        public Chart()
+        {
+            InitializeComponent();
+            if (DiscoverView.Instance != null)
+            {
+                DiscoverView.Instance.NetworkChecked += DiscoverView_NetworkChecked;
+                DiscoverView.Instance.NetworkUnchecked += DiscoverView_NetworkUnchecked;
+                DiscoverView.Instance.NetworkSelected += DiscoverView_NetworkSelected;
+            }
+        }
+
         public void UpdateView(bool autoscroll = false)
         {
             // While the thumb is dragged the canvas is left alone so it doesn't move under the

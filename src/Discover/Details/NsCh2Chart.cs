@@ -87,7 +87,7 @@ namespace NetSpot.Discover.Details
 
             foreach (var network in DiscoverView.Instance.Networks)
             {
-                if (network.Value.Band == NetworkBand.Band2_4GHz)
+                if (network.Value.Band == WlanNetwork.FrequencyBand.Band24GHz)
                 {
                     int width;
                     int additional;

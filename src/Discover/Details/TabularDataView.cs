@@ -6,6 +6,7 @@ namespace NetSpot.Discover.Details
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using Label = System.Windows.Forms.Label;
 
     public class TabularDataView : UserControl
     {

@@ -8,7 +8,7 @@ namespace NetSpot.Visual.Dialogs
     /// <summary>
     /// Represents the form for displaying information about the application.
     /// </summary>
-    internal class AboutForm
+    internal partial class AboutForm
         : Form
     {
         /// <summary>

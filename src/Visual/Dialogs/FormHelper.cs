@@ -39,6 +39,8 @@ namespace NetSpot.Visual.Dialogs
         throw new ArgumentNullException("form", "The parameter value is null.");
       }
 
+      if (Environment.OSVersion.Platform != PlatformID.Win32NT) return; // user32 exists on Windows only
+
       // Capture must be released first: while the pressed control holds the mouse, the message
       // below would not start a window move.
       ReleaseCapture();

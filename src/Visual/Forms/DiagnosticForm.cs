@@ -113,6 +113,8 @@ namespace NetSpot.Visual.Forms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                m_Debugger.Logged -= Debugger_Logged;
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);
@@ -242,6 +244,7 @@ namespace NetSpot.Visual.Forms
             this.ClientSize = new System.Drawing.Size(884, 461);
             this.Controls.Add(this.m_InnerLayout_TableLayoutPanel);
             this.DoubleBuffered = true;
+            this.KeyPreview = true;
             this.Font = new System.Drawing.Font("Segoe UI Semibold", 9F);
             this.ForeColor = System.Drawing.Color.FromArgb(60, 60, 60);
             this.MinimumSize = new System.Drawing.Size(450, 250);

@@ -68,6 +68,7 @@ namespace NetSpot.Survey.Export.PDF {
             this.View.MainPageView.CommonExportParameters = ps.CommonExportParameters;
             this.View.MainPageView.QuickExportParameters = ps.QuickExportParameters;
             this.View.MainPageView.OnlyHeatmapExportParameters = ps.OnlyHeatmapExportParameters;
+            this.View.MainPageView.CsvExportParameters = ps.CsvExportParameters;
             this.View.MainPageView.AdvancedReportDirDialog.SelectedPath = ps.AdvancedExportParameters.DirPath;
             this.View.AdvancedExportPageView.ReportInformation = ps.AdvancedExportParameters.ReportInformation;
             this.View.AdvancedExportOptionsPageView.ReportOptions = ps.AdvancedExportParameters.ReportOptions;
@@ -113,7 +114,9 @@ namespace NetSpot.Survey.Export.PDF {
                 );
             }
 
-            // The form is closed after a successful export and after any reported error.
+            // The form is closed after a successful export and after any reported error; the
+            // parameters of this run are kept.
+            this.View.UserViewClosing -= this.View_UserFormClosing;
             this.View.Close();
         }
 
@@ -121,6 +124,7 @@ namespace NetSpot.Survey.Export.PDF {
 
         private void View_UserFormClosing(object sender,
             EventArgs e) {
+            this.Exporter.Cancel();
             this.Exporter.Parameters = this.OldParameters;
         }
 

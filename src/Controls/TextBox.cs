@@ -1,0 +1,6 @@
+namespace NetSpot.Controls
+{
+	public class TextBox : System.Windows.Forms.TextBox
+	{
+	}
+}

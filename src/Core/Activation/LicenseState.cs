@@ -1,0 +1,7 @@
+namespace NetSpot.Core.Activation
+{
+	public enum LicenseState
+	{
+		Ok
+	}
+}

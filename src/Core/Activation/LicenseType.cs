@@ -1,0 +1,13 @@
+namespace NetSpot.Core.Activation
+{
+	public enum LicenseType
+	{
+		Free,
+		Home,
+		ProTechnician,
+		Pro,
+		EnterpriseTechnician,
+		Enterprise,
+		Unlimited
+	}
+}

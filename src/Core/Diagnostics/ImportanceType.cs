@@ -1,0 +1,9 @@
+namespace NetSpot.Core.Diagnostics
+{
+	public enum ImportanceType
+	{
+		Verbose,
+		Info,
+		Warning
+	}
+}

@@ -1,0 +1,4 @@
+namespace NetSpot.Core.Diagnostics
+{
+	public delegate void LogEventHandler(object sender, LogEventArgs args);
+}

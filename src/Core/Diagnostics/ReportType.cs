@@ -1,0 +1,8 @@
+namespace NetSpot.Core.Diagnostics
+{
+	public enum ReportType
+	{
+		Feedback,
+		Report
+	}
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace NetSpot.CustomControls
+{
+    public class CustomSplitContainer : SplitContainer
+    {
+    }
+}
