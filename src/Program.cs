@@ -34,6 +34,12 @@ namespace NetSpot
 
 		internal NetSpotMainForm MainForm { get; private set; }
 
+		/// <summary>
+		/// One action can be refused several times over (e.g. opening a project checks several
+		/// features); one reminder is enough.
+		/// </summary>
+		private bool m_IsDemoReminderShown;
+
 		[STAThread]
 		private static void Main(string[] args)
 		{
@@ -54,8 +60,7 @@ namespace NetSpot
 		/// </summary>
 		internal static NetSpotMainForm Start(string[] args, string logFolder = null)
 		{
-			// The log comes first: the main form logs while it is built (no Wi-Fi adapter), and
-			// the activator logs its replies.
+			// The log comes first: the activator and the main form log from the start.
 			Debugger = new Debugger(logFolder);
 
 			Base = new Program();
@@ -85,6 +90,10 @@ namespace NetSpot
 
 		private void ShowDemoReminder(LicenseType license, AppFeature feature)
 		{
+			if (m_IsDemoReminderShown)
+				return;
+
+			m_IsDemoReminderShown = true;
 			if (feature == AppFeature.SurveyProjectCreationPossibility)
 			{
 				// Instead of a new project the reminder offers the sample projects.
@@ -105,6 +114,7 @@ namespace NetSpot
 					form.ShowDialog(MainForm);
 				}
 			} // if
+			m_IsDemoReminderShown = false;
 		}
 
 		private void OpenSampleProject(SampleProject project)

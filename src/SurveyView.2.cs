@@ -792,7 +792,8 @@ namespace NetSpot
                     WlanScanResult data;
                     // Readings are shown only for points inside the surveyed region; outside it
                     // the data list is cleared.
-                    if (Program.Base.Painter.GetSurveyedRegion(m_ProjectManagement.CurrentSnapshot, 1d).IsVisible(mousePosition.Value))
+                    var scale = (float)Program.Base.Painter.GetRegionScale(m_ProjectManagement.CurrentSnapshot, 1d);
+                    if (Program.Base.Painter.GetSurveyedRegion(m_ProjectManagement.CurrentSnapshot, scale).IsVisible(scale * mousePosition.Value.X, scale * mousePosition.Value.Y))
                     {
                         Survey.II.Vector point = new Survey.II.Vector(mousePosition.Value.X, mousePosition.Value.Y);
 

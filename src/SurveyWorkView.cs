@@ -907,7 +907,7 @@ namespace NetSpot
           }
 
           // call heatmap render
-          var heat = Program.Base.Painter.RenderHeatmapImage(this.SurveyData.MapSize, this.SurveyData, cmd, 2);
+          var heat = Program.Base.Painter.RenderHeatmapImage(this.SurveyData.MapSize, this.SurveyData, cmd, Program.Base.Painter.GetRegionScale(this.SurveyData, 2));
           if (heat != null)
           {
             // The rendered image is copied into a new bitmap at the map size, so the view never
@@ -1216,7 +1216,8 @@ namespace NetSpot
               WlanScanResult result;
               // Values are offered only inside the surveyed region, so points outside it show no
               // balloon.
-              if (Program.Base.Painter.GetSurveyedRegion(this.m_ProjectManagement.CurrentSnapshot, 1).IsVisible(logicLoc))
+              var scale = (float)Program.Base.Painter.GetRegionScale(this.m_ProjectManagement.CurrentSnapshot, 1);
+              if (Program.Base.Painter.GetSurveyedRegion(this.m_ProjectManagement.CurrentSnapshot, scale).IsVisible(scale * logicLoc.X, scale * logicLoc.Y))
               {
                   result = this.m_ProjectManagement.CurrentSnapshot.GetValueForLocation(new Vector(logicLoc.X, logicLoc.Y));
               }

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NetSpot.Core.Survey;
+using NetSpot.Localization;
 using NetSpot.Properties;
 using NetSpot.Survey;
 using NetSpot.Survey.Export.PDF;
@@ -30,7 +31,7 @@ namespace NetSpot.Tests
 			// Run is called on the wizard's UI thread.
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			if (Program.Base == null)
-				Program.Start(new string[0], Path.Combine(dir, "log"));
+				Program.Start(new string[0], Path.Combine(Path.GetTempPath(), "export-tests-log"));
 			Settings.Default.Visualization = (int)VisualizationType.Signal;
 			pm.CurrentProject = ProjectManagement.OpenSampleProject(SampleProject.HomeOfficeAndFamilySpace);
 			pm.CurrentZone = pm.CurrentProject[0];
@@ -137,14 +138,18 @@ namespace NetSpot.Tests
 				CommonExportParameters = new CommonExportParameters { IsMapPartRequested = true },
 				OnlyHeatmapExportParameters = new OnlyHeatmapExportParameters { FilePath = file, IsLegendIncluded = true }
 			};
+			// The sample's guess areas cover its whole map: with a smaller one the surveyed part is
+			// the span of the scan points plus its radius.
+			snapshot.GuessAreaDiameter = 200;
 			Wait(exporter.Run());
-			Rectangle part;
-			using (var g = Graphics.FromImage(new Bitmap(1, 1)))
-				part = Rectangle.Round(Program.Base.Painter.GetSurveyedRegion(snapshot, 1).GetBounds(g));
-			part.Intersect(new Rectangle(Point.Empty, snapshot.MapSize));
-			Assert.True(part.Width < snapshot.MapSize.Width || part.Height < snapshot.MapSize.Height);
+			var xs = snapshot.AllScanPoints.Select(o => o.X).ToArray();
+			var ys = snapshot.AllScanPoints.Select(o => o.Y).ToArray();
 			using (var image = Image.FromFile(file))
-				Assert.Equal(new Size(part.Width, part.Height + Math.Max(24, part.Width / 40)), image.Size);
+			{
+				int width = (int)(xs.Max() - xs.Min() + 200), height = (int)(ys.Max() - ys.Min() + 200);
+				Assert.InRange(image.Width, width - 6, width + 6);
+				Assert.InRange(image.Height - Math.Max(24, image.Width / 40), height - 6, height + 6);
+			}
 		}
 
 		[Fact]
@@ -176,44 +181,61 @@ namespace NetSpot.Tests
 			Assert.True(exporter.TotalProgress < 100);
 		}
 
-		[Fact]
-		public void AnUnwritableTargetFaultsAsThePresenterExpects()
+		// Runs a CSV export into the folder through the wizard's presenter, as its CSV button does
+		// after the folder dialog, and pumps messages until the wizard closes.
+		static ExportForm RunWizard(Exporter exporter, string folder)
 		{
-			var exporter = new Exporter(pm);
-			exporter.Parameters = new ExportParameters { Mode = ExportMode.CsvExport, CsvExportParameters = new CsvExportParameters { DirPath = Path.Combine(dir, "missing") } };
-			// await (and GetResult) unwrap one level: the presenter sees an AggregateException around an IOException.
-			var ex = Assert.Throws<AggregateException>(() => Wait(exporter.Run()));
-			Assert.IsAssignableFrom<IOException>(ex.InnerException);
+			var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			var form = new ExportForm();
+			var presenter = new ExportPresenter(form, exporter);
+			form.Show();
+			form.MainPageView.CsvReportDirDialog.SelectedPath = folder;
+			var ps = (ExportParameters)typeof(ExportPresenter).GetMethod("GetParameters", flags).Invoke(presenter, null);
+			ps.Mode = ExportMode.CsvExport;
+			form.CurrentPage = Page.Progess;
+			typeof(ExportPresenter).GetMethod("RunExport", flags).Invoke(presenter, new object[] { ps });
+			for (int i = 0; i < 3000 && form.Visible; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			Assert.False(form.Visible);
+			return form;
 		}
 
 		[Fact]
 		public void WizardKeepsTheParametersOfASuccessfulExportForTheNextOpening()
 		{
 			var exporter = new Exporter(pm);
-			var flags = BindingFlags.Instance | BindingFlags.NonPublic;
-			using (var form = new ExportForm())
-			{
-				var presenter = new ExportPresenter(form, exporter);
-				form.Show();
-				form.MainPageView.CsvReportDirDialog.SelectedPath = dir;
-				var ps = (ExportParameters)typeof(ExportPresenter).GetMethod("GetParameters", flags).Invoke(presenter, null);
-				ps.Mode = ExportMode.CsvExport;
-				form.CurrentPage = Page.Progess;
-				typeof(ExportPresenter).GetMethod("RunExport", flags).Invoke(presenter, new object[] { ps });
-				for (int i = 0; i < 3000 && form.Visible; i++)
-				{
-					Application.DoEvents();
-					Thread.Sleep(10);
-				}
-				Assert.False(form.Visible);
+			using (var form = RunWizard(exporter, dir))
 				Assert.Equal(100, form.ProgressPageView.ProgressPercentage);
-			}
+			Assert.Single(Directory.GetFiles(dir, "*.csv"));
 			Assert.Equal(ExportMode.CsvExport, exporter.Parameters.Mode);
 			using (var form = new ExportForm())
 			{
 				new ExportPresenter(form, exporter);
 				Assert.Equal(dir, form.MainPageView.CsvReportDirDialog.SelectedPath);
 			}
+		}
+
+		[Fact]
+		public void WizardShowsTheNoAccessMessageForAnUnwritableFolder()
+		{
+			string caption = null;
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				var box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal);
+				if (box != null)
+				{
+					caption = box.Text;
+					box.Close();
+				}
+			};
+			timer.Start();
+			RunWizard(new Exporter(pm), Path.Combine(dir, "missing")).Dispose();
+			timer.Dispose();
+			Assert.Equal(Lang.SRV_EXP_MB_CAPT_NO_ACCESS_TO_FILE, caption);
 		}
 	}
 }

@@ -20,6 +20,8 @@ namespace NetSpot.Tests
 		private static NetSpotMainForm StartMainForm()
 		{
 			Settings.Default.StartMode = (int)NetSpotMainForm.Mode.Discover;
+			// A backup left by another run would stop the start at the restore question.
+			new NetSpot.Survey.AutoSaveSystem().EraseFile();
 			var logFolder = Path.Combine(Path.GetTempPath(), "h9-tests-" + Guid.NewGuid().ToString("N"));
 			var form = Program.Start(new string[0], logFolder);
 			form.Show();
@@ -65,6 +67,28 @@ namespace NetSpot.Tests
 				Assert.Equal(NetSpotMainForm.Mode.Discover, form.CurrentMode);
 				Assert.False(form.SurveyView.Visible);
 				Assert.True(Find<Control>(form, "ExportBtn").Enabled);
+			}
+			finally
+			{
+				form.Close();
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void SurveyWorkModeChangesLeaveDiscoverToolbarAlone()
+		{
+			var form = StartMainForm();
+			try
+			{
+				// As when a project is loaded into the hidden survey view (autosave restore).
+				form.SurveyView.SurveyWorkView.Mode = SurveyWorkView.ViewMode.Calibration;
+				Application.DoEvents();
+
+				Assert.Equal(NetSpotMainForm.Mode.Discover, form.CurrentMode);
+				Assert.True(Find<Control>(form, "ExportBtn").Visible);
+				Assert.True(Find<Control>(form, "ExportBtn").Enabled);
+				Assert.False(Find<Control>(form, "ActiveScanBtn").Visible);
 			}
 			finally
 			{

@@ -17,6 +17,12 @@ namespace NetSpot.Tests
 {
 	public class SurveyScreensTests
 	{
+		public SurveyScreensTests()
+		{
+			if (Program.Base == null)
+				Program.Start(new string[0], Path.Combine(Path.GetTempPath(), "screens-tests-log"));
+		}
+
 		static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -153,7 +159,7 @@ namespace NetSpot.Tests
 			var form = new SnapshotSelectionForm();
 			var list = Field<ListControl>(form, "m_SnapshotsList_ListControl");
 			var accept = Field<Control>(form, "m_Accept_Button");
-			var snapshots = new[] { SurveyTests.Snapshot(6), SurveyTests.Snapshot(2), SurveyTests.Snapshot(5) };
+			var snapshots = new[] { SurveyTests.Snapshot(8), SurveyTests.Snapshot(2), SurveyTests.Snapshot(7) };
 			foreach (var snapshot in snapshots) {
 				SurveyTests.WaitCalculable(snapshot, snapshot.ScanPointCount > 2);
 				form.SnapshotDescriptors.Add(new ListControl.Item(snapshot.Name, snapshot) { IsEnabled = snapshot.IsCalculable });
@@ -174,7 +180,7 @@ namespace NetSpot.Tests
 
 			var merged = new SurveyData(form.SnapshotDescriptors.Where(o => o.IsChecked).Select(o => (SurveyData)o.Tag).ToList());
 			Assert.True(merged.IsReadOnly);
-			Assert.Equal(11, merged.ScanPointCount);
+			Assert.Equal(15, merged.ScanPointCount);
 		}
 
 		[Fact]

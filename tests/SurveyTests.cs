@@ -352,14 +352,15 @@ namespace NetSpot.Tests
 					PumpUntil(() => view.HasSurvey);
 					Assert.Equal(path, view.ProjectManagement.CurrentProject.FilePath);
 					var work = view.SurveyWorkView;
-					PumpUntil(() => work.Mode == SurveyWorkView.ViewMode.Visualization);
+					Func<bool> rendered = () => Get<Image>(work, "m_VisualizationImage") != null && !Get<bool>(work, "m_IsHeatmapRendering");
+					PumpUntil(() => work.Mode == SurveyWorkView.ViewMode.Visualization && rendered());
 
 					// Every point measures 68-74 Mbps: good against 20/50 Mbps thresholds kept in bit/s.
 					Properties.Settings.Default.VisualDownloadCritical = 20000000;
 					Properties.Settings.Default.VisualDownloadAcceptable = 50000000;
 					Properties.Settings.Default.Visualization = (int)VisualizationType.LowHttpsDownload;
 					work.UpdateHeatmap();
-					PumpUntil(() => Get<Image>(work, "m_VisualizationImage") != null);
+					PumpUntil(rendered);
 					var pixel = ((Bitmap)Get<Image>(work, "m_VisualizationImage")).GetPixel(160, 85);
 					Assert.True(pixel.G > 200 && pixel.R < 50, pixel.ToString());
 				}
@@ -368,6 +369,49 @@ namespace NetSpot.Tests
 			{
 				Properties.Settings.Default.Visualization = visualization;
 				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void SurveyViewShowsASampleProjectOnItsFullSizeMapWithAnyVisualizationHoverAndZoom()
+		{
+			var visualization = Properties.Settings.Default.Visualization;
+			try
+			{
+				using (var form = new Form())
+				{
+					var view = ShowView(form);
+					var work = view.SurveyWorkView;
+					view.LoadSurveyFromData(SampleProject.SingleFamilyHouse);
+					Func<bool> rendered = () => Get<Image>(work, "m_VisualizationImage") != null && !Get<bool>(work, "m_IsHeatmapRendering");
+					PumpUntil(() => view.HasSurvey && work.Mode == SurveyWorkView.ViewMode.Visualization && rendered());
+					Assert.True(work.SurveyData.MapSize.Width * work.SurveyData.MapSize.Height > 4000000);
+
+					// Sample projects lift the visualization gate.
+					var menu = Get<ContextMenuStrip>(view, "m_VisualizationType_ContextMenuStrip");
+					var lowSignal = menu.Items.Cast<ToolStripItem>().Single(o => VisualizationType.LowSignal.Equals(o.Tag));
+					Call(view, "VisualizationType_ContextMenuStrip_ItemClicked", menu, new ToolStripItemClickedEventArgs(lowSignal));
+					Assert.Equal((int)VisualizationType.LowSignal, Properties.Settings.Default.Visualization);
+					PumpUntil(rendered);
+
+					// Hovering the map fills the list with the values there.
+					var networks = Get<TreeView>(view, "NetworksTreeView").Nodes.Cast<TreeNode>().SelectMany(o => o.Nodes.Cast<TreeNode>())
+						.Select(o => o.Tag).OfType<WlanNetwork>().ToList();
+					Call(work, "OnMouseLeave", EventArgs.Empty);
+					Assert.DoesNotContain(networks, o => o.Rssi > WlanNetwork.GetMinValueForField(WlanNetwork.FieldType.RSSI));
+					Call(work, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, work.Width / 2, work.Height / 2, 0));
+					Assert.Contains(networks, o => o.Rssi > WlanNetwork.GetMinValueForField(WlanNetwork.FieldType.RSSI));
+
+					for (int i = 0; i < 6; i++)
+						work.ZoomIn();
+					work.Mode = SurveyWorkView.ViewMode.Scan;
+					work.UpdateOverlayImages().Wait();
+					Assert.NotNull(Get<Image>(work, "m_OverlayImage"));
+				}
+			}
+			finally
+			{
+				Properties.Settings.Default.Visualization = visualization;
 			}
 		}
 

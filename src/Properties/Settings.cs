@@ -15,6 +15,15 @@ namespace NetSpot.Properties
 			get { return defaultInstance; }
 		}
 
+		// Mono writes a setting not set in this run as an empty value, and "" then replaces the default
+		// of a string setting (in this run and the next); setting each value first keeps them all.
+		public override void Save()
+		{
+			foreach (SettingsProperty property in Properties)
+				this[property.Name] = this[property.Name];
+			base.Save();
+		}
+
 		[UserScopedSetting, DefaultSettingValue("0")]
 		public int StartMode
 		{

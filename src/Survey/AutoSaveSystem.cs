@@ -31,10 +31,11 @@ namespace NetSpot.Survey {
 
 		/// <summary>
 		/// Sets the project to back up. The backup of the previous project is erased: it was saved or its changes were dropped.
+		/// A project restored from the backup file is kept there.
 		/// </summary>
 		public Project ObservableProject {
 			set {
-				if(__ObservableProject != null) {
+				if(__ObservableProject != null && __ObservableProject.FilePath != FilePath) {
 					EraseFile();
 				}
 				__ObservableProject = value;

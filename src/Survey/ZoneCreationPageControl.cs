@@ -214,8 +214,15 @@ namespace NetSpot.Survey
 			}
 		}
 
-		private void Blueprint_RadioButton_CheckedChanged(object sender, EventArgs args)
+		private void MapSource_RadioButton_CheckedChanged(object sender, EventArgs args)
 		{
+			// The three choices sit in different panels, so they are kept exclusive here.
+			RadioButton radio = (RadioButton)sender;
+			if (radio.Checked) {
+				foreach (RadioButton other in new[] { m_LocalFile_RadioButton, m_Sample_RadioButton, m_Blueprint_RadioButton }) {
+					other.Checked = (other == radio);
+				}
+			}
 			m_Width_NumericUpDown.Enabled = m_Blueprint_RadioButton.Checked;
 			m_Height_NumericUpDown.Enabled = m_Blueprint_RadioButton.Checked;
 			m_Units_ComboBox.Enabled = m_Blueprint_RadioButton.Checked;
@@ -236,10 +243,11 @@ namespace NetSpot.Survey
 			return label;
 		}
 
-		private static RadioButton NewRadioButton(string text)
+		private RadioButton NewRadioButton(string text)
 		{
 			RadioButton radio = new RadioButton();
 			radio.AutoSize = true;
+			radio.CheckedChanged += new EventHandler(MapSource_RadioButton_CheckedChanged);
 			radio.Margin = new Padding(3, 6, 3, 3);
 			radio.Text = text;
 			return radio;
@@ -347,7 +355,6 @@ namespace NetSpot.Survey
 			m_Blueprint_FlowLayoutPanel.Controls.Add(m_By_Label);
 			m_Blueprint_FlowLayoutPanel.Controls.Add(m_Height_NumericUpDown);
 			m_Blueprint_FlowLayoutPanel.Controls.Add(m_Units_ComboBox);
-			m_Blueprint_RadioButton.CheckedChanged += new EventHandler(Blueprint_RadioButton_CheckedChanged);
 			m_By_Label.Margin = new Padding(3, 6, 3, 3);
 			m_Units_ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			m_Units_ComboBox.Enabled = false;

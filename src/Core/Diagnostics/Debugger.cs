@@ -112,7 +112,11 @@ namespace NetSpot.Core.Diagnostics
 		{
 			lock (m_SyncRoot)
 			{
-				m_Writer?.Dispose();
+				// Only the first call counts: after a restart the new session owns the marker.
+				if (m_Writer == null)
+					return;
+
+				m_Writer.Dispose();
 				m_Writer = null;
 				if (isCleanExit)
 					File.Delete(Path.Combine(m_Folder, RUNNING_MARKER));

@@ -726,7 +726,9 @@ namespace NetSpot.Core.Survey
       (image as Bitmap).SetResolution(96 * dpiScale, 96 * dpiScale);
       var measurements = GetSurveyedRegion(snapshot, scale);
       var color        = GetColorForMeasuredRegion();
-      RenderMeasuredRegionBackground(image, measurements, color, CompositingMode.SourceOver);
+      // Copying onto the fresh image equals blending, and leaves no seams where the figures of the
+      // region's one path overlap (libgdiplus blends their edges twice).
+      RenderMeasuredRegionBackground(image, measurements, color, CompositingMode.SourceCopy);
       RenderScanPointMarkers(image, groups, dpiScale);
       return image;
     }
@@ -1168,32 +1170,53 @@ namespace NetSpot.Core.Survey
     {
       var area = new Region();
       area.MakeEmpty();
+      // libgdiplus turns a union of curved regions into a 1-bit mask of at most 256 KB and crashes
+      // beyond it, so the figures go into one path, whose Winding fill is their union; polygons are
+      // turned to the direction of the ellipses.
+      var graphicsPath = new GraphicsPath(FillMode.Winding);
       if (snapshot.ScanPointCount != 0)
       {
         PointF point;
         var    diameter = (float) (scale*snapshot.GuessAreaDiameter);
-        GraphicsPath graphicsPath;
         foreach (var vertex in snapshot.AllScanPoints)
         {
           point        = new PointF((float) (scale*vertex.X), (float) (scale*vertex.Y));
-          graphicsPath = new GraphicsPath();
           graphicsPath.AddEllipse(point.X - diameter/2, point.Y - diameter/2, diameter, diameter);
-          area.Union(graphicsPath);
         }
       }
       if (3 <= snapshot.ScanPointCount)
       {
-        GraphicsPath graphicsPath;
         PointF[]     points;
         foreach (var region in snapshot.ConvexEnvelopeVertices)
         {
-          graphicsPath = new GraphicsPath();
           points       = region.Select(o => new PointF((float) (scale*o.X), (float) (scale*o.Y))).ToArray();
+          if (0 < points.Select((p, i) => p.X*points[(i + 1)%points.Length].Y - points[(i + 1)%points.Length].X*p.Y).Sum())
+            Array.Reverse(points);
           graphicsPath.AddPolygon(points);
-          area.Union(graphicsPath);
         }
       }
+      if (graphicsPath.PointCount != 0)
+        area = new Region(graphicsPath);
       return area;
+    }
+
+    /// <summary>
+    /// libgdiplus keeps a combined curved region as a 1-bit mask of at most 256 KB (about 2 M
+    /// pixels) and crashes beyond it. Returns the largest scale, up to the given one, at which the
+    /// map with the snapshot's guess areas stays within that.
+    /// </summary>
+    public double GetRegionScale(SurveyData snapshot, double scale)
+    {
+      double r = snapshot.GuessAreaDiameter/2, left = 0, top = 0;
+      double right = snapshot.MapSize.Width, bottom = snapshot.MapSize.Height;
+      foreach (var vertex in snapshot.AllScanPoints)
+      {
+        left   = Math.Min(left, vertex.X - r);
+        top    = Math.Min(top, vertex.Y - r);
+        right  = Math.Max(right, vertex.X + r);
+        bottom = Math.Max(bottom, vertex.Y + r);
+      }
+      return Math.Min(scale, Math.Sqrt(1900000/((right - left)*(bottom - top))));
     }
 
     /// <summary>

@@ -215,7 +215,7 @@ namespace NetSpot.Survey.Export.PDF {
             var snapshots = this.GetSnapshots(options).ToList();
             if (options.IsGeneralInfoIncluded) {
                 sections.Add(Tuple.Create<string, Action<XGraphics>>(Lang.SRV_EXP_CB_INCLUDE_GENERAL_INFO_PAGE,
-                    g => this.DrawGeneralInformation(g, info, snapshots)));
+                    g => DrawGeneralInformation(g, info, snapshots)));
             }
             foreach (var item in snapshots) {
                 SurveyData snapshot = item.Item2;
@@ -314,7 +314,7 @@ namespace NetSpot.Survey.Export.PDF {
             }, InformationColumns, y + 270, false, true);
         }
 
-        private void DrawGeneralInformation(XGraphics g, ReportInformation info, List<Tuple<Zone, SurveyData>> snapshots) {
+        private static void DrawGeneralInformation(XGraphics g, ReportInformation info, List<Tuple<Zone, SurveyData>> snapshots) {
             var rows = new List<string[]> {
                 new[] { Lang.SRV_EXP_PROJECT_NAME, info.Name }, new[] { Lang.SRV_EXP_LOCATION, info.Location },
                 new[] { Lang.SRV_EXP_CUSTOMER_NAME, info.Customer }, new[] { Lang.SRV_EXP_SURVEYOR_NAME, info.Surveyor },
@@ -380,12 +380,22 @@ namespace NetSpot.Survey.Export.PDF {
             bool markers, bool names, ScanPointMarkerStyle style, bool joined) {
             var painter = Program.Base.Painter;
             var size = new Size((int)(scale * snapshot.MapSize.Width), (int)(scale * snapshot.MapSize.Height));
-            Image heatmap = painter.RenderHeatmapImage(snapshot.MapSize, snapshot, GetVisualizationParameters(type, keys), scale);
+            // libgdiplus keeps a curved region as a 1-bit mask of at most 256 KB (about 2 M
+            // pixels) and fails or crashes beyond it. The painter's regions span the scan points
+            // with their guess areas and the triangulations, so the heat map is rendered small
+            // enough for that span and stretched onto the map.
+            var points = snapshot.AllScanPoints.Concat(snapshot.Triangulations.SelectMany(o => o.Vertices)).ToList();
+            double d = snapshot.GuessAreaDiameter;
+            double area = points.Count == 0 ? 1 : (points.Max(o => o.X) - points.Min(o => o.X) + d) * (points.Max(o => o.Y) - points.Min(o => o.Y) + d);
+            double renderScale = Math.Min(scale, Math.Sqrt(1900000 / area));
+            Image heatmap = painter.RenderHeatmapImage(snapshot.MapSize, snapshot, GetVisualizationParameters(type, keys), renderScale);
             if (heatmap == null || this.m_IsCancelled) {
                 return null;
             }
+            // Markers and names are drawn larger on a shrunken map, so they keep their size.
             Image overlay = painter.GetVisualizationOverlayImage(size, snapshot, markers ? keys : null, keys, null,
-                (double)Settings.Default.AccessPointMarkersRssiMin, names, style, keys, painter.GetFieldType(type), joined, scale, 1f);
+                (double)Settings.Default.AccessPointMarkersRssiMin, names, style, keys, painter.GetFieldType(type), joined, scale,
+                (float)Math.Max(1, 1 / scale));
             var image = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(image)) {
                 var bounds = new Rectangle(Point.Empty, size);
@@ -393,7 +403,9 @@ namespace NetSpot.Survey.Export.PDF {
                 g.DrawImage(heatmap, bounds);
                 g.DrawImage(overlay, bounds);
                 if (crop) {
-                    Rectangle part = Rectangle.Round(painter.GetSurveyedRegion(snapshot, scale).GetBounds(g));
+                    RectangleF region = painter.GetSurveyedRegion(snapshot, renderScale).GetBounds(g);
+                    double k = scale / renderScale;
+                    Rectangle part = Rectangle.Round(new RectangleF((float)(k * region.X), (float)(k * region.Y), (float)(k * region.Width), (float)(k * region.Height)));
                     part.Intersect(bounds);
                     if (!part.IsEmpty) {
                         return image.Clone(part, image.PixelFormat);
