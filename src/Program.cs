@@ -34,12 +34,6 @@ namespace NetSpot
 
 		internal NetSpotMainForm MainForm { get; private set; }
 
-		/// <summary>
-		/// One action can be refused several times over (e.g. opening a project checks several
-		/// features); one reminder is enough.
-		/// </summary>
-		private bool m_IsDemoReminderShown;
-
 		[STAThread]
 		private static void Main(string[] args)
 		{
@@ -90,10 +84,6 @@ namespace NetSpot
 
 		private void ShowDemoReminder(LicenseType license, AppFeature feature)
 		{
-			if (m_IsDemoReminderShown)
-				return;
-
-			m_IsDemoReminderShown = true;
 			if (feature == AppFeature.SurveyProjectCreationPossibility)
 			{
 				// Instead of a new project the reminder offers the sample projects.
@@ -114,7 +104,6 @@ namespace NetSpot
 					form.ShowDialog(MainForm);
 				}
 			} // if
-			m_IsDemoReminderShown = false;
 		}
 
 		private void OpenSampleProject(SampleProject project)

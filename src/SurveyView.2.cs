@@ -616,7 +616,7 @@ namespace NetSpot
         private void StopResume_Button_ToggledChanging(object sender, CancelEventArgs args)
         {
             // Only turning scanning on needs the change permission; stopping is always allowed.
-            if (!m_StopResume_Button.Toggled && !Program.Base.Activator.UsingFeature(AppFeature.SurveyProjectChangePossibility))
+            if (!m_StopResume_Button.Toggled && SurveyWorkView.Mode != SurveyWorkView.ViewMode.Scan && !Program.Base.Activator.UsingFeature(AppFeature.SurveyProjectChangePossibility))
                 args.Cancel = true;
         }
 

@@ -188,6 +188,9 @@ namespace NetSpot
         this.splitContainer1.Panel1MinSize = (int)(graphics.DpiX * this.splitContainer1.Panel1MinSize / 96);
         this.splitContainer1.Panel2MinSize = (int)(graphics.DpiX * this.splitContainer1.Panel2MinSize / 96);
       }
+      // CreateGraphics made the window before the view has a parent; Mono never shows such a
+      // window once it has been hidden, so it is made again when the view is placed.
+      this.DestroyHandle();
 
       AdjustLegendPictureBox();
       // Setting ViewMode runs the whole show/hide switch, which needs the designer controls, so it

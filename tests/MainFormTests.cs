@@ -97,11 +97,11 @@ namespace NetSpot.Tests
 			}
 		}
 
-		[Fact]
-		public void RefusedFeatureShowsTheMatchingDemoReminder()
+		/// <summary>
+		/// Closes every demo reminder that opens, noting its type.
+		/// </summary>
+		private static System.Windows.Forms.Timer CloseReminders(List<Type> shown)
 		{
-			var form = StartMainForm();
-			var shown = new List<Type>();
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (sender, e) =>
 			{
@@ -117,16 +117,49 @@ namespace NetSpot.Tests
 					reminder.Close();
 				}
 			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void RefusedFeatureShowsTheMatchingDemoReminder()
+		{
+			var form = StartMainForm();
+			var shown = new List<Type>();
+			var timer = CloseReminders(shown);
 			try
 			{
-				timer.Start();
-
 				Assert.False(Program.Base.Activator.UsingFeature(AppFeature.SurveyProjectCreationPossibility));
 				PumpUntil(() => shown.Count == 1);
 				Assert.False(Program.Base.Activator.UsingFeature(AppFeature.DiscoverExportPossibility));
 				PumpUntil(() => shown.Count == 2);
 
 				Assert.Equal(new[] { typeof(DemoremiderProjectsForm), typeof(DemoremiderFeaturesForm) }, shown);
+			}
+			finally
+			{
+				timer.Dispose();
+				form.Close();
+				form.Dispose();
+			}
+		}
+	
+		[Fact]
+		public void OpeningASampleProjectInFreeShowsNoDemoReminder()
+		{
+			var form = StartMainForm();
+			var shown = new List<Type>();
+			var timer = CloseReminders(shown);
+			try
+			{
+				Find<NetSpot.Controls.RadioButton>(form, "SurveyBtn").PerformClick();
+				form.SurveyView.LoadSurveyFromData(NetSpot.Survey.SampleProject.HomeOfficeAndFamilySpace);
+				PumpUntil(() => form.SurveyView.SurveyWorkView.Mode == SurveyWorkView.ViewMode.Visualization);
+				var watch = Stopwatch.StartNew();
+				while (watch.ElapsedMilliseconds < 500)
+					Application.DoEvents();
+
+				Assert.Empty(shown);
 			}
 			finally
 			{

@@ -384,7 +384,7 @@ namespace NetSpot.Survey.Export.PDF {
             // pixels) and fails or crashes beyond it. The painter's regions span the scan points
             // with their guess areas and the triangulations, so the heat map is rendered small
             // enough for that span and stretched onto the map.
-            var points = snapshot.AllScanPoints.Concat(snapshot.Triangulations.SelectMany(o => o.Vertices)).ToList();
+            var points = snapshot.AllScanPoints.Concat(snapshot.Triangulations.Where(o => o != null).SelectMany(o => o.Vertices)).ToList();
             double d = snapshot.GuessAreaDiameter;
             double area = points.Count == 0 ? 1 : (points.Max(o => o.X) - points.Min(o => o.X) + d) * (points.Max(o => o.Y) - points.Min(o => o.Y) + d);
             double renderScale = Math.Min(scale, Math.Sqrt(1900000 / area));
