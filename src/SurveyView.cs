@@ -179,7 +179,9 @@ namespace NetSpot
 
       // DPI scaling assumes the designer laid out at 96 DPI: at 144 DPI an 18-pixel row becomes
       // 144 * 18 / 96 = 27 pixels, and the indent of 16 becomes 24.
-      using (var graphics = this.CreateGraphics())
+      // The screen's graphics: this.CreateGraphics() would make the window before the view has a
+      // parent, and Mono never shows such a window once it has been hidden.
+      using (var graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
       {
         this.NetworksTreeView.ItemHeight = (int)(graphics.DpiY * 18 / 96);
         this.NetworksTreeView.Indent = (int)(graphics.DpiY * 16 / 96);
@@ -188,9 +190,6 @@ namespace NetSpot
         this.splitContainer1.Panel1MinSize = (int)(graphics.DpiX * this.splitContainer1.Panel1MinSize / 96);
         this.splitContainer1.Panel2MinSize = (int)(graphics.DpiX * this.splitContainer1.Panel2MinSize / 96);
       }
-      // CreateGraphics made the window before the view has a parent; Mono never shows such a
-      // window once it has been hidden, so it is made again when the view is placed.
-      this.DestroyHandle();
 
       AdjustLegendPictureBox();
       // Setting ViewMode runs the whole show/hide switch, which needs the designer controls, so it

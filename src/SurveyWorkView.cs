@@ -989,7 +989,9 @@ namespace NetSpot
                   else
                   {
                       float dpiFactor = 1f;
-                      using (var graphics = this.CreateGraphics())
+                      // The screen's graphics: on this pool thread this.CreateGraphics() would make
+                      // the view's window here, where Mono never paints it.
+                      using (var graphics = Graphics.FromHwnd(IntPtr.Zero))
                       {
                           dpiFactor = graphics.DpiX / 96;
                       }
@@ -1098,7 +1100,8 @@ namespace NetSpot
       private void UpdateScanMarkerImage()
       {
           float dpiFactorXY = 1;
-          using (var graphics = this.CreateGraphics())
+          // The screen's graphics, as this also runs on pool threads (see UpdateOverays).
+          using (var graphics = Graphics.FromHwnd(IntPtr.Zero))
           {
               dpiFactorXY = Math.Min(graphics.DpiX, graphics.DpiY) / 96;
           }
@@ -1537,7 +1540,9 @@ namespace NetSpot
     private void InitInfoPopup()
     {
       float dpiFactorXY;
-      using (var graphics = this.CreateGraphics())
+      // The screen's graphics: this.CreateGraphics() would make the window before the view has a
+      // parent, and Mono never shows such a window once it has been hidden.
+      using (var graphics = Graphics.FromHwnd(IntPtr.Zero))
       {
         dpiFactorXY = Math.Min(graphics.DpiX, graphics.DpiY) / 96;
       }
