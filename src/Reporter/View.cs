@@ -296,6 +296,8 @@ namespace NetSpot.Reporter
 
 			// Restores the normal state so the next AdjustLayout sizes and places a normal window.
 			this.WindowState = FormWindowState.Normal;
+			// Ends a modal session with a result, so Mono raises FormClosed and re-enables the owner.
+			this.DialogResult = DialogResult.Cancel;
 
 			base.Hide ();
 
@@ -830,7 +832,7 @@ namespace NetSpot.Reporter
 			base.OnFormClosing (e);
 
 			Hide ();
-			if (e.CloseReason == CloseReason.UserClosing)
+			if (e.CloseReason == CloseReason.UserClosing && !Modal)
 				e.Cancel = true;
 
 			return;

@@ -19,11 +19,11 @@ namespace NetSpot.Update
 			AutoSize = true;
 			AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
-			var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12) };
+			var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false, Padding = new Padding(12) };
 			layout.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 3, 3, 12),
 				Text = String.Format("A new version of {0} is available.\r\n\r\nInstalled version: {1}\r\nAvailable version: {2}", Localization.Lang.GLOB_PRODUCT_NAME, current, available) });
 
-			var buttons = new FlowLayoutPanel { AutoSize = true };
+			var buttons = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
 			buttons.Controls.Add(new Button { Text = "Download", DialogResult = DialogResult.OK, AutoSize = true });
 			buttons.Controls.Add(new Button { Text = "Skip this version", DialogResult = DialogResult.Ignore, AutoSize = true });
 			buttons.Controls.Add(new Button { Text = "Later", DialogResult = DialogResult.Cancel, AutoSize = true });

@@ -44,7 +44,7 @@ namespace NetSpot
 
 		public ApShowSettingsView()
 		{
-			m_Label = new System.Windows.Forms.Label { Dock = DockStyle.Top, Height = 22, TextAlign = ContentAlignment.BottomLeft };
+			m_Label = new System.Windows.Forms.Label { Dock = DockStyle.Top, Height = 36, TextAlign = ContentAlignment.BottomLeft };
 			m_TrackBar = new NetSpot.Controls.TrackBar { Dock = DockStyle.Top, TickStyle = TickStyle.None };
 			m_TrackBar.ValueChanged += (sender, args) => UpdateLabel();
 			m_TrackBar.ValueFixed += (sender, args) => ValueFixed?.Invoke(this, EventArgs.Empty);
@@ -52,7 +52,13 @@ namespace NetSpot
 			BackColor = Color.White;
 			Controls.Add(m_TrackBar);
 			Controls.Add(m_Label);
-			Size = new Size(260, 22 + m_TrackBar.Height);
+			Size = new Size(260, 36 + m_TrackBar.Height);
+		}
+
+		// A menu host sizes the control by its preferred size; a docked layout alone reports too little.
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			return Size;
 		}
 
 		private void UpdateLabel()

@@ -39,9 +39,15 @@ namespace NetSpot
 				MaxValueFixed?.Invoke(this, EventArgs.Empty);
 			};
 			BackColor = Color.White;
+			Size = new Size(m_Min.Width, m_Min.Height + m_Max.Height);
 			Controls.Add(m_Max);
 			Controls.Add(m_Min);
-			Size = new Size(m_Min.Width, m_Min.Height + m_Max.Height);
+		}
+
+		// A menu host sizes the control by its preferred size; a docked layout alone reports too little.
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			return Size;
 		}
 
 		private readonly ApShowSettingsView m_Min;

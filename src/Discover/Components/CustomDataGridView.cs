@@ -1152,6 +1152,7 @@ namespace NetSpot.Discover.Components
                         }
                         Configuration.Save();
                         VisibleColumnsCount = MaxVisibleColumnsCount;
+                        ColumnHeadersMenu.Close();
                     }
                 }
                 else
