@@ -118,7 +118,6 @@ namespace NetSpot.Tests
 			int bands = snapshot.SelectedBssids.Select(o => networks[o].Band).Distinct().Count();
 			var file = Path.Combine(dir, pm.CurrentProject.Name + ".pdf");
 			Assert.Equal(1 + snapshot.SelectedBssids.Count + bands, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
-			Assert.Equal("ACME", pm.CurrentProject.CustomerName);
 		}
 
 		[Fact]

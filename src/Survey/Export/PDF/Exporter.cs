@@ -117,9 +117,6 @@ namespace NetSpot.Survey.Export.PDF {
                     AdvancedExportParameters advanced = ps.AdvancedExportParameters;
                     string path = Path.Combine(advanced.DirPath, ToFileName(this.m_Project.Name) + ".pdf");
                     this.WriteReport(path, advanced.ReportInformation, advanced.ReportOptions, crop);
-                    if (!this.m_IsCancelled) {
-                        this.KeepReportInformation(advanced.ReportInformation);
-                    }
                     return path;
 
                 case ExportMode.OnlyHeatmapExport:
@@ -511,18 +508,6 @@ namespace NetSpot.Survey.Export.PDF {
             }
             return options.Value.Zones.Where(o => o.Tag is Zone).SelectMany(zone => zone.Snapshots
                 .Where(o => o.IsIncluded && o.Tag is SurveyData).Select(o => Tuple.Create((Zone)zone.Tag, (SurveyData)o.Tag)));
-        }
-
-        /// <summary>
-        /// The report header lives in the project (all but the date), so the next report starts from it.
-        /// </summary>
-        private void KeepReportInformation(ReportInformation info) {
-            this.m_Project.Description = info.Description ?? string.Empty;
-            this.m_Project.Location = info.Location ?? string.Empty;
-            this.m_Project.OwnerCompanyName = info.Company ?? string.Empty;
-            this.m_Project.CustomerName = info.Customer ?? string.Empty;
-            this.m_Project.OwnerName = info.Surveyor ?? string.Empty;
-            this.m_Project.OwnerCompanyLogo = info.Logo;
         }
 
         private static string BandName(WlanNetwork.FrequencyBand band) {
