@@ -3,6 +3,7 @@ using NetSpot.Core.Activation;
 using NetSpot.Core.Diagnostics;
 using NetSpot.Localization;
 using NetSpot.Properties;
+using NetSpot.Reporter;
 using NetSpot.Survey;
 using NetSpot.Survey.Export.PDF;
 using NetSpot.Visual.Dialogs;
@@ -10,9 +11,11 @@ using NetSpot.Visual.Dialogs;
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 using Painter = NetSpot.Core.Survey.Painter;
+using View = NetSpot.Reporter.View;
 
 namespace NetSpot
 {
@@ -33,6 +36,8 @@ namespace NetSpot
 		internal bool IsPreviousInstanceCrashed { get; set; }
 
 		internal NetSpotMainForm MainForm { get; private set; }
+
+		private Exporter m_SurveyExporter;
 
 		[STAThread]
 		private static void Main(string[] args)
@@ -65,6 +70,10 @@ namespace NetSpot
 			Base.Activator.FeatureBlocked += Base.Activator_FeatureBlocked;
 			Base.Activator.ActivateLicense();
 
+			// Mono adds handlers up instead of replacing them: the tests start the program more than once.
+			Application.ThreadException -= Application_ThreadException;
+			Application.ThreadException += Application_ThreadException;
+
 			var form = Base.MainForm = new NetSpotMainForm();
 			if (args.Length > 0)
 			{
@@ -72,6 +81,16 @@ namespace NetSpot
 			} // if
 
 			return form;
+		}
+
+		/// <summary>
+		/// An exception that no UI event handler caught is logged and offered as a crash report.
+		/// </summary>
+		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+		{
+			Debugger.Log(ImportanceType.Error, e.Exception);
+			View.Instance.CrashException = e.Exception;
+			View.Instance.ShowDialog(View.Mode.Report, Base.MainForm);
 		}
 
 		/// <summary>
@@ -209,9 +228,22 @@ namespace NetSpot
 		{
 			using (var form = new ExportForm())
 			{
-				new ExportPresenter(form, new Exporter(projectManagement));
+				new ExportPresenter(form, GetSurveyExporter(projectManagement));
 				form.ShowDialog(MainForm);
 			}
+		}
+
+		/// <summary>
+		/// One exporter for the open project: the wizard keeps its last parameters on it for the next opening.
+		/// </summary>
+		internal Exporter GetSurveyExporter(ProjectManagement projectManagement)
+		{
+			if (m_SurveyExporter?.Project != projectManagement.CurrentProject)
+			{
+				m_SurveyExporter = new Exporter(projectManagement);
+			} // if
+
+			return m_SurveyExporter;
 		}
 	}
 }

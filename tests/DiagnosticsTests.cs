@@ -103,6 +103,57 @@ namespace NetSpot.Tests
 			}
 		}
 
+		[Fact]
+		public void ExceptionOnTheUiThreadIsSentAsACrashReport()
+		{
+			using (var server = new ServiceStub(m_Temp))
+			{
+				Settings.Default.ReportUri = server.Address + "report";
+				Settings.Default.StartMode = (int)NetSpotMainForm.Mode.Discover;
+				new NetSpot.Survey.AutoSaveSystem().EraseFile();
+				var form = Program.Start(new string[0], Path.Combine(m_Temp, "log"));
+				form.Show();
+				var view = Reporter.View.Instance;
+				var send = (Control)Field(view, "SendBtn");
+				string caption = null;
+				Exception offered = null;
+				// The crash-report window is modal: it is answered from within its own message loop.
+				using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+				{
+					timer.Tick += (sender, e) =>
+					{
+						// Mono leaves Send disabled when the feedback test's Show kept the window open; the wait cursor ends with the pass.
+						if (view.Visible && !view.UseWaitCursor && caption == null)
+						{
+							caption = view.Text;
+							offered = view.CrashException;
+							typeof(Reporter.View).GetMethod("SendBtn_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { send, EventArgs.Empty });
+						}
+					};
+					timer.Start();
+					// A paint handler that throws once, called from the form's window procedure.
+					PaintEventHandler crash = null;
+					crash = (sender, e) =>
+					{
+						form.Paint -= crash;
+						throw new InvalidOperationException("crash on the UI thread");
+					};
+					form.Paint += crash;
+					form.Invalidate();
+					Pump(() => Directory.GetFiles(server.Reports).Length > 0);
+				}
+				form.Close();
+				form.Dispose();
+
+				Assert.Equal(Lang.RPT_CAPT_CRASH, caption);
+				Assert.Equal("crash on the UI thread", offered.Message);
+				var report = File.ReadAllText(Directory.GetFiles(server.Reports).Single());
+				Assert.Matches(@"name=""?Type""?\s+Report\s", report);
+				Assert.Matches(@"name=""?Exception""?\s+System.InvalidOperationException: crash on the UI thread", report);
+				Assert.Contains("[Error] System.InvalidOperationException", Program.Debugger.Content);
+			}
+		}
+
 		private static object Field(object o, string name)
 		{
 			return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);

@@ -59,6 +59,17 @@ namespace NetSpot.Tests
 			return screen.Visible ? screen.AppearanceType : ErrorMessageScreen.Types.NotSet;
 		}
 
+		/// <summary>
+		/// A left click in the middle of a column's header, through the grid's own hit test.
+		/// </summary>
+		private static void ClickHeader(DataGridView grid, string column)
+		{
+			var cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, -1, false);
+			typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+			Application.DoEvents();
+		}
+
 		[Fact]
 		public void DiscoverView_FollowsTheNetworksFileScanByScan()
 		{
@@ -100,6 +111,14 @@ namespace NetSpot.Tests
 					Assert.InRange(home.Signal, -70, -60);
 					Assert.Equal(2, view.Networks.Count);
 					Assert.Equal(80, view.Networks[B].Width);
+
+					// The selection column's header box checks every row and opens the details window, then unchecks them.
+					var grid = view.Controls.Find("Grid", true).OfType<DataGridView>().Single();
+					ClickHeader(grid, "SelectionColumn");
+					Assert.True(view.Networks.Values.All(n => n.IsChecked));
+					Assert.True(view.DetailsWindow.Visible);
+					ClickHeader(grid, "SelectionColumn");
+					Assert.DoesNotContain(view.Networks.Values, n => n.IsChecked);
 
 					WriteNetworks($"bssid={B}; ssid=Office; rssi=-66; channel=149; phy=a,n,ac; security=WPA2-Enterprise; width=80");
 					PumpUntil(() => view.LastScanNumber == 4);

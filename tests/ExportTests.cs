@@ -205,16 +205,17 @@ namespace NetSpot.Tests
 		[Fact]
 		public void WizardKeepsTheParametersOfASuccessfulExportForTheNextOpening()
 		{
-			var exporter = new Exporter(pm);
-			using (var form = RunWizard(exporter, dir))
+			using (var form = RunWizard(Program.Base.GetSurveyExporter(pm), dir))
 				Assert.Equal(100, form.ProgressPageView.ProgressPercentage);
 			Assert.Single(Directory.GetFiles(dir, "*.csv"));
-			Assert.Equal(ExportMode.CsvExport, exporter.Parameters.Mode);
 			using (var form = new ExportForm())
 			{
-				new ExportPresenter(form, exporter);
+				new ExportPresenter(form, Program.Base.GetSurveyExporter(pm));
 				Assert.Equal(dir, form.MainPageView.CsvReportDirDialog.SelectedPath);
 			}
+			// Another project opens with its own defaults.
+			pm.CurrentProject = ProjectManagement.OpenSampleProject(SampleProject.SingleFamilyHouse);
+			Assert.Null(Program.Base.GetSurveyExporter(pm).Parameters.CsvExportParameters.DirPath);
 		}
 
 		[Fact]

@@ -1007,23 +1007,29 @@ namespace NetSpot.Discover {
         break;
       }
     }
-    private void Grid_CellMouseClick_And_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
+    /// <summary>
+    /// A click on the selection header toggles all rows, and the details window opens only if that
+    /// checked them. Mono raises only this event for a header click; .NET raises it beside CellMouseClick.
+    /// </summary>
+    private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
       if (e.Button == MouseButtons.Left) {
         var columnName = this.Grid.Columns[e.ColumnIndex].Name;
-        // A row index of -1 is the header row. A click on the selection header toggles all rows,
-        // and the details window opens only if that checked them.
-        if (e.RowIndex == -1) {
-          if (columnName == SELECTION_COLUMN) {
-            var headerCell = this.Grid.Columns[e.ColumnIndex].HeaderCell as CheckBoxHeaderCell;
-            if (!headerCell.IsGrayedOut) {
-              this.ToggleRows();
-              if (headerCell.CheckBoxState == CheckState.Checked) {
-                this.TryOpenDetails();
-              }
+        if (columnName == SELECTION_COLUMN) {
+          var headerCell = this.Grid.Columns[e.ColumnIndex].HeaderCell as CheckBoxHeaderCell;
+          if (!headerCell.IsGrayedOut) {
+            this.ToggleRows();
+            if (headerCell.CheckBoxState == CheckState.Checked) {
+              this.TryOpenDetails();
             }
           }
         }
-        else if (columnName == SELECTION_COLUMN) {
+      }
+    }
+    private void Grid_CellMouseClick_And_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
+      // A row index of -1 is the header row: Grid_ColumnHeaderMouseClick handles its clicks.
+      if (e.Button == MouseButtons.Left && e.RowIndex != -1) {
+        var columnName = this.Grid.Columns[e.ColumnIndex].Name;
+        if (columnName == SELECTION_COLUMN) {
           this.ToggleRow(e.RowIndex);
           if (this.Rows[e.RowIndex].IsChecked) {
             this.TryOpenDetails();
@@ -1362,6 +1368,7 @@ namespace NetSpot.Discover {
       this.Grid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Grid_CellBeginEdit);
       this.Grid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_CellEndEdit);
       this.Grid.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Grid_CellMouseClick_And_CellMouseDoubleClick);
+      this.Grid.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Grid_ColumnHeaderMouseClick);
       this.Grid.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Grid_CellMouseClick_And_CellMouseDoubleClick);
       this.Grid.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Grid_CellValueNeeded);
       this.Grid.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.Grid_CellValuePushed);

@@ -12,7 +12,11 @@ namespace NetSpot
 		{
 			try
 			{
-				Process.Start(uri)?.Dispose();
+				// Mono on Unix does not hand an address to the system opener itself.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", "\"" + uri + "\"")?.Dispose();
+				else
+					Process.Start(uri)?.Dispose();
 			}
 			catch (Exception)
 			{

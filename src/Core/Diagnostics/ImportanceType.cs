@@ -4,6 +4,7 @@ namespace NetSpot.Core.Diagnostics
 	{
 		Verbose,
 		Info,
-		Warning
+		Warning,
+		Error
 	}
 }

@@ -59,6 +59,8 @@ namespace NetSpot.Survey.Export.PDF {
             this.Parameters = this.DefaultParameters;
         }
 
+        public Project Project => this.m_Project;
+
         public ExportParameters Parameters { get; set; }
 
         public ExportParameters DefaultParameters { get; }
