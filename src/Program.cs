@@ -3,7 +3,6 @@ using NetSpot.Core.Activation;
 using NetSpot.Core.Diagnostics;
 using NetSpot.Localization;
 using NetSpot.Properties;
-using NetSpot.Reporter;
 using NetSpot.Survey;
 using NetSpot.Survey.Export.PDF;
 using NetSpot.Visual.Dialogs;
