@@ -358,7 +358,7 @@ namespace NetSpot.Discover.Components
 				if (IsGrayedOut)
 				{
 					backgroundBrush.Color = m_GrayedOutColor;
-					gs.FillRectangle(backgroundBrush, cellBounds);
+					gs.FillRectangle(backgroundBrush, new Rectangle(Point.Empty, cellBounds.Size));
 				}
 			}
 
