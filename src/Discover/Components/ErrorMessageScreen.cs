@@ -40,6 +40,7 @@ namespace NetSpot.Discover.Components
 
         private PrivateFontCollection FontCollection = new PrivateFontCollection();
         private FontFamily MessageFontFamily = new FontFamily(@"Arial");
+        private IntPtr FontMemoryPtr = IntPtr.Zero;
 
         public ErrorMessageScreen()
         {
@@ -50,6 +51,16 @@ namespace NetSpot.Discover.Components
             this.SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
 
             LoadCustomFontFamilies();
+
+            if (MessageFont == null)
+            {
+                BottomBackgroundImage = Properties.Resources.Dscv_Clouds_1430x200;
+                NoConnectionMessageImage = Properties.Resources.Dscv_NoInterfaces_64x64;
+                NoNetworksMessageImage = Properties.Resources.Dscv_NoNetworks_64x64;
+                MessageFont = new Font(MessageFontFamily, MESSAGE_FONT_SIZE, FontStyle.Regular, GraphicsUnit.Pixel);
+                NoConnectionTextOffset = NoConnectionTextOffsetDefault;
+                NoNetworksTextOffset = NoNetworksTextOffsetDefault;
+            }
         }
 
         private void LoadCustomFontFamilies()
@@ -64,7 +75,7 @@ namespace NetSpot.Discover.Components
             var fontPtr = Marshal.AllocCoTaskMem(resource.Length);
             Marshal.Copy(resource, 0, fontPtr, resource.Length);
             FontCollection.AddMemoryFont(fontPtr, resource.Length);
-            Marshal.FreeCoTaskMem(fontPtr);
+            FontMemoryPtr = fontPtr;
             // Returns the last family in the collection, taken here as the one just added.
             return FontCollection.Families[FontCollection.Families.Count() - 1];
         }
@@ -102,7 +113,7 @@ namespace NetSpot.Discover.Components
                 NoNetworksMessageImage = Properties.Resources.Dscv_NoNetworks_64x64;
             }
             // Uses pixel units so the 24 px base is multiplied by the scale factor, giving 36 px
-            // at 1.5. MessageFont is set only here.
+            // at 1.5. The constructor sets the unscaled default when no scaling pass has run.
             MessageFont = new Font(MessageFontFamily, minFactor * MESSAGE_FONT_SIZE, FontStyle.Regular, GraphicsUnit.Pixel);
             // Offsets scale per axis. At factor 2.0, (15, 6) becomes (30, 12).
             NoConnectionTextOffset = new PointF(factor.Width * this.NoConnectionTextOffsetDefault.X, factor.Height * this.NoConnectionTextOffsetDefault.Y);
@@ -181,6 +192,15 @@ namespace NetSpot.Discover.Components
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                FontCollection.Dispose();
+                if (FontMemoryPtr != IntPtr.Zero)
+                {
+                    Marshal.FreeCoTaskMem(FontMemoryPtr);
+                    FontMemoryPtr = IntPtr.Zero;
+                }
             }
             base.Dispose(disposing);
         }
