@@ -152,6 +152,7 @@ namespace NetSpot.Discover.Details
                 if (DiscoverView.Instance.LastScanNumber == 1)
                 {
                     Canvas.Begin = DiscoverView.Instance.LastUpdateTime;
+                    Canvas.Length = TimeSpan.Zero;
                     View.Begin = TimeSpan.FromTicks(Math.Max(Canvas.Begin.Ticks, Canvas.Begin.Ticks + Canvas.Length.Ticks - View.Length.Ticks));
                 }
                 Canvas.Length = DiscoverView.Instance.LastUpdateTime - Canvas.Begin;
