@@ -15,8 +15,8 @@ namespace NetSpot.Discover.Details
         private const int COLUMN_DIVIDER_WIDTH = 7;
         private const int RESIZE_LINE_WIDTH = 5;
         private const int COLUMN_MINIMUM_WIDTH = 100;
-        private int ColumnDividerWidth;
-        private int ResizeLineWidth;
+        private int ColumnDividerWidth = COLUMN_DIVIDER_WIDTH;
+        private int ResizeLineWidth = RESIZE_LINE_WIDTH;
         private int ColumnIndex = -1;
         private bool IsColumnResizing;
         private bool CanResize;
