@@ -472,11 +472,11 @@ namespace NetSpot.Discover.Details
         private void DropDownList_SelectedIndexChanged ( object sender, EventArgs e ) {
             int index = this.DropDownList.SelectedIndex;
             if ( index != -1 ) {
-                // Items and the drop-down share indexes because UpdateDropDownList fills the list
-                // from Items in the same order. Picking the same network again leaves
+                // The entry is read from the drop-down itself, since Items may have been sorted
+                // again after the list was filled. Picking the same network again leaves
                 // SourceChanged false, so the grid keeps its scroll and selection.
-                if ( !this.Items[ index ].Equals ( this.Source ) ) {
-                    this.Source = this.Items[ index ];
+                if ( !this.DropDownList.Items[ index ].Equals ( this.Source ) ) {
+                    this.Source = (Item)this.DropDownList.Items[ index ];
                     this.SourceChanged = true;
                 }
 
