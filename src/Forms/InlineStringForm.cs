@@ -103,6 +103,17 @@ namespace NetSpot.Forms
 			ValueTextBox.SelectionStart = ValueTextBox.Text.Length;
 		}
 
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			// Dismissing without accepting must not be blocked by the value check.
+			if (DialogResult == DialogResult.Cancel)
+			{
+				e.Cancel = false;
+			}
+
+			base.OnFormClosing(e);
+		}
+
 		protected override void OnKeyDown(KeyEventArgs args)
 		{
 			base.OnKeyDown(args);
@@ -232,6 +243,7 @@ namespace NetSpot.Forms
 			CancelBtn.BorderColorOnMouseDown = Color.FromArgb(200, 225, 250);
 			CancelBtn.BorderColorOnMouseHover = Color.FromArgb(180, 205, 230);
 			CancelBtn.DialogResult = DialogResult.Cancel;
+			CancelBtn.CausesValidation = false;
 			CancelBtn.Font = new Font("Segoe UI Semibold", 9f);
 			CancelBtn.ForeColor = Color.Black;
 			CancelBtn.ForeColorOnDisabled = Color.FromArgb(180, 180, 180);
