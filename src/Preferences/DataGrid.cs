@@ -360,16 +360,16 @@ namespace NetSpot.Preferences
 					// The hot zone is m_DividerWidth pixels inside each header edge. The left edge
 					// of the first displayed column and the right edge of the last have no
 					// divider.
-					if (column.DisplayIndex != 0 && args.X - hti.ColumnX < m_DividerWidth)
+					if (Columns.GetPreviousColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None) != null && args.X - hti.ColumnX < m_DividerWidth)
 					{
 						// A left-edge hit resizes the column displayed just before this one.
-						index = column.DisplayIndex - 1;
+						index = Columns.GetPreviousColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None).Index;
 						position = hti.ColumnX;
 						isHovered = true;
 					}
 					else if (column.DisplayIndex != Columns.Count - 1 && hti.ColumnX + column.Width - args.X < m_DividerWidth)
 					{
-						index = column.DisplayIndex;
+						index = column.Index;
 						position = hti.ColumnX + column.Width;
 						isHovered = true;
 					}
