@@ -92,6 +92,11 @@ namespace NetSpot.Tests
 				var send = (Control)Field(view, "SendBtn");
 				view.Show(Reporter.View.Mode.Feedback);
 				Pump(() => send.Enabled);
+				// The events tree's menu opens with no event selected.
+				var events = (ContextMenuStrip)Field(view, "Ev_ContextMenu");
+				events.Show(view.Tab_Events_TreeView, System.Drawing.Point.Empty);
+				Assert.False(((ToolStripItem)Field(view, "Ev_Copy_MenuItem")).Enabled);
+				events.Close();
 				((Control)Field(view, "TextBox")).Text = "The heat map looks wrong";
 
 				typeof(Reporter.View).GetMethod("SendBtn_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { send, EventArgs.Empty });

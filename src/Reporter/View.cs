@@ -890,7 +890,7 @@ namespace NetSpot.Reporter
 			// covers a start from a thread without a UI context.
 			if (InvokeRequired)
             {
-				BeginInvoke (new RunWorkerCompletedEventHandler (Receiver_RunWorkerCompleted));
+				BeginInvoke (new RunWorkerCompletedEventHandler (Receiver_RunWorkerCompleted), sender, e);
 				return;
 			}
 
@@ -1172,8 +1172,8 @@ namespace NetSpot.Reporter
 		{
 			TreeNode node = Tab_Events_TreeView.SelectedNode;
 
-			Ev_Copy_MenuItem.Enabled = node.Level == 3;
-			Ev_Expand_MenuItem.Enabled = IsExpandAllAvailable (node);
+			Ev_Copy_MenuItem.Enabled = node != null && node.Level == 3;
+			Ev_Expand_MenuItem.Enabled = node != null && IsExpandAllAvailable (node);
 		}
 
 		/// <summary>
