@@ -344,7 +344,7 @@ namespace NetSpot.Survey.II
                         System.Threading.Monitor.Pulse(m_SyncRoot);
                     }
                 }
-                else if (m_IsFromSaved)
+                else if (m_IsFromSaved && m_Triangulation != null)
                 {
                     // Space-toggled mode: reuse the current vertex set and pause after each step.
                     m_IsUserControlled = true;
@@ -382,12 +382,15 @@ namespace NetSpot.Survey.II
         /// </summary>
         private void Triangulation_StepCompleted(Object sender, DelaunayTriangulationStepEventArgs args)
         {
-            m_Triangles = args.Triangles;
-            m_ConvexEnvelopeVertices = args.ConvexEnvelopeVertices;
-            m_Frontier = args.FrontierEdges;
-            m_CurrentEdge = args.CurrentEdge;
-            m_ConjugateVertex = args.ConjugateVertex;
-            this.Invalidate();
+            this.Invoke((Action)(() =>
+            {
+                m_Triangles = args.Triangles != null ? new List<Triangle>(args.Triangles) : null;
+                m_ConvexEnvelopeVertices = args.ConvexEnvelopeVertices != null ? new List<Vertex>(args.ConvexEnvelopeVertices) : null;
+                m_Frontier = args.FrontierEdges != null ? new List<Edge>(args.FrontierEdges) : null;
+                m_CurrentEdge = args.CurrentEdge;
+                m_ConjugateVertex = args.ConjugateVertex;
+                this.Invalidate();
+            }));
 
             if (m_IsUserControlled)
             {
