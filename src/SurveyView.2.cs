@@ -344,9 +344,10 @@ namespace NetSpot
                 }
                 else if (clickedItem.Text == Lang.SRV_MI_IMPORT_PROJECT)
                 {
-                    if (Program.Base.Activator.UsingFeature(AppFeature.SurveyProjectImportPossibility) &&
-                        new Survey.Import.ImportMasterForm(m_ProjectManagement).ShowDialog(ParentForm) == DialogResult.OK)
-                        AdjustZoneListControls();
+                    if (Program.Base.Activator.UsingFeature(AppFeature.SurveyProjectImportPossibility))
+                        using (var importForm = new Survey.Import.ImportMasterForm(m_ProjectManagement))
+                            if (importForm.ShowDialog(ParentForm) == DialogResult.OK)
+                                AdjustZoneListControls();
                 }
                 else
                 {

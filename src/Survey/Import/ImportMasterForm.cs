@@ -335,6 +335,9 @@ namespace NetSpot.Survey.Import
 		/// </summary>
 		/// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
 		protected override void Dispose(bool disposing) {
+			if (disposing) {
+				m_ProjectManagement.CurrentProjectChanged -= ProjectManagement_CurrentProjectChanged;
+			}
 			if (disposing && components != null) {
 				components.Dispose();
 			}
