@@ -795,6 +795,9 @@ namespace NetSpot
 
                     foreach (Part part in m_Parts)
                     {
+                        if (part.m_Triangulation == null)
+                            continue;
+
                         foreach (Triangle triangle in part.m_Triangulation.Triangles)
                         {
                             // Triangles whose corners lack a weight are skipped. A point on a
