@@ -229,6 +229,7 @@ namespace NetSpot
 			// The tree is rebuilt only if the membership actually changed.
 			if (updateTreeNeeded)
 			{
+				survey.HasChanges = true;
 				UpdateListWithData(survey, null);
 			}
 		}
