@@ -1012,6 +1012,7 @@ namespace NetSpot
                           bandBssids = bssids;
                       }
 
+                      var previousOverlay = m_OverlayImage;
                       switch (this.m_Mode)
                       {
                           case ViewMode.Scan:
@@ -1052,6 +1053,12 @@ namespace NetSpot
 
                               m_OverlayImage = Program.Base.Painter.GetVisualizationOverlayImage(imageSize, this.SurveyData, bssids, bandBssids, this.m_HighlightedBssid, (double)Properties.Settings.Default.AccessPointMarkersRssiMin, true, (ScanPointMarkerStyle)Properties.Settings.Default.ScanPointMarkerType, this.m_SurveyData.SelectedBssids, field, Properties.Settings.Default.IsPathVisible, this.GetZoomFactor(), dpiFactor);
                               break;
+                      }
+
+                      // The replaced image is disposed on the UI thread, so OnPaint never draws it after disposal.
+                      if (previousOverlay != null && previousOverlay != m_OverlayImage)
+                      {
+                          this.BeginInvoke((Action)previousOverlay.Dispose);
                       }
                   }
               }
