@@ -192,7 +192,7 @@ namespace NetSpot.Visual.Dialogs
 
         if (button != null)
         {
-          DialogResult = button.DialogResult;
+          DialogResult = DialogResult.OK;
           Close();
         }
       }
