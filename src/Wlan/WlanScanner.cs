@@ -113,10 +113,11 @@ namespace NetSpot.Wlan
                         {
                             Program.Debugger.Log(ImportanceType.Info, $"Attempt {attempts} to scan using {wlanIface.InterfaceDescription}.");
 
+                            m_IsScanningSucceed = false;
                             wlanIface.Scan();
                             // Wait releases the lock so the notification handler can record the
                             // result and Pulse. After 10 seconds without a notification the
-                            // previous flag value is used.
+                            // scan counts as failed.
                             Monitor.Wait(m_SyncRoot, TimeSpan.FromSeconds(10.0));
                             success = m_IsScanningSucceed;
                             if (success)
