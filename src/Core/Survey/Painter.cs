@@ -782,11 +782,11 @@ namespace NetSpot.Core.Survey
               network = Lang.GLOB_HIDDEN_SSID;
           }
           var score = kvPair.Value.Weight as double?;
-          // An access point whose weight is at or above minRssi is flagged as ignored, and its
-          // name is drawn only when it is flagged and names are enabled.
-          var isMarkerIgnored = score != null && minRssi <= (double) score;
-          var marker1 = new AccessPointMarkerParameters(location, network, isMarkerIgnored,
-            isMarkerIgnored && isDrawNames,
+          // An access point whose weight is at or above minRssi gets its icon, and its name is
+          // drawn only when the icon is and names are enabled.
+          var useMarkerIcon = score != null && minRssi <= (double) score;
+          var marker1 = new AccessPointMarkerParameters(location, network, useMarkerIcon,
+            useMarkerIcon && isDrawNames,
             !active.Contains(kvPair.Key), (kvPair.Key == highlighted));
           markers.Add(marker1);
         }
