@@ -112,15 +112,15 @@ namespace NetSpot
                             m_ProjectManagement.CurrentProject.Name = ZoneCreationPage.ProjectName;
 
                         Zone newZone = new Zone();
-                        // The zone keeps the name as typed, not the revised one, even after the
-                        // user agreed to the revised name.
+                        // The name is set as typed; Project.Add gives the zone the revised one
+                        // that the user agreed to.
                         newZone.Name = ZoneCreationPage.ZoneName;
 
                         SurveyData newSurveyData = new SurveyData(mapImage);
                         newSurveyData.Name = newZone.GetRevisedName(DateTime.Now.ToString("D"));
                         // The guess area diameter is computed with the image's own pixel ratio,
-                        // before a blueprint overrides PixelsPerMeter. For blueprints it is
-                        // therefore not rescaled by the fitted ratio.
+                        // before a blueprint overrides PixelsPerMeter, whose setter then rescales
+                        // it by the fitted ratio.
                         newSurveyData.GuessAreaDiameter = (float)(newSurveyData.PixelsPerMeter * MapUnitsConverter.GetGuessAreaDiameterFromPreset(ZoneCreationPage.CurrentBluePrintPreset, MapUnits.Meters));  // default value
                         if (zoneBlueprintPixelRatio != 0)
                             newSurveyData.PixelsPerMeter = zoneBlueprintPixelRatio;
