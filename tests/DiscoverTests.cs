@@ -70,6 +70,22 @@ namespace NetSpot.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// A Discover view in a shown form, with a scanner reading the networks file named now.
+		/// </summary>
+		private static DiscoverView ShowView(Form form)
+		{
+			// Views of main forms built by other tests stay subscribed to the static scanner.
+			foreach (var name in new[] { "ScanSuccess", "ScanInterrupted", "ConnectedNetworkBssidChanged" })
+				typeof(Scanner).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			var view = new DiscoverView { Dock = DockStyle.Fill };
+			form.Controls.Add(view);
+			view.WlanScanner = new WlanScanner();
+			form.Show();
+			Application.DoEvents();
+			return view;
+		}
+
 		[Fact]
 		public void DiscoverView_FollowsTheNetworksFileScanByScan()
 		{
@@ -77,16 +93,9 @@ namespace NetSpot.Tests
 			Settings.Default.DiscoverScanTimeSpan = TimeSpan.FromSeconds(1);
 			try
 			{
-				// Views of main forms built by other tests stay subscribed to the static scanner.
-				foreach (var name in new[] { "ScanSuccess", "ScanInterrupted", "ConnectedNetworkBssidChanged" })
-					typeof(Scanner).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 				using (var form = new Form { Size = new Size(1000, 500) })
 				{
-					var view = new DiscoverView { Dock = DockStyle.Fill };
-					form.Controls.Add(view);
-					view.WlanScanner = new WlanScanner(); // no networks file: no adapter
-					form.Show();
-					Application.DoEvents();
+					var view = ShowView(form); // no networks file: no adapter
 					Assert.Equal(ErrorMessageScreen.Types.NoConnetionMessage, Screen(view));
 
 					Environment.SetEnvironmentVariable(WlanClient.FILE_VARIABLE, NetworksFile);
@@ -141,6 +150,62 @@ namespace NetSpot.Tests
 			{
 				Settings.Default.DiscoverScanTimeSpan = interval;
 				Settings.Default.Save(); // the grid saved the settings while the short interval was set
+			}
+		}
+
+		[Fact]
+		public void ARowClickKeepsTheSameNamedNetworkChosenAfterTheSummaryListWasSortedAgain()
+		{
+			Environment.SetEnvironmentVariable(WlanClient.FILE_VARIABLE, NetworksFile);
+			WriteNetworks($"bssid={A}; ssid=Office; rssi=-50; channel=6; phy=n; security=WPA2-Personal",
+				$"bssid={B}; ssid=Office; rssi=-60; channel=36; phy=a,n; security=WPA2-Personal");
+			using (var form = new Form { Size = new Size(1000, 500) })
+			{
+				var view = ShowView(form);
+				view.StartScan();
+				PumpUntil(() => view.LastScanNumber == 1);
+				view.StopScan();
+				var summary = view.DetailsWindow.TabularDataTab;
+				var list = summary.Controls.Find("DropDownList", true).OfType<ComboBox>().Single();
+				// The summary sorts its networks by SSID alone on every scan, which may swap the two
+				// "Office" networks there while the drop-down keeps its order.
+				var items = typeof(Discover.Details.TabularDataView).GetField("Items", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary);
+				items.GetType().GetMethod("Reverse", Type.EmptyTypes).Invoke(items, null);
+				var other = list.Items[1].ToString().StartsWith(A) ? A : B;
+
+				view.SelectRow(other);
+				Application.DoEvents();
+
+				Assert.StartsWith(other, list.SelectedItem.ToString());
+				Assert.True(view.Networks[other].IsSelected);
+			}
+		}
+
+		[Fact]
+		public void AMovedColumnIsSavedAtDistinctPositionsThatTheNextStartRestores()
+		{
+			var saved = (System.Xml.XmlDocument)Settings.Default.DiscoverGridSettings?.Clone();
+			Func<IEnumerable<string>> positions = () => Settings.Default.DiscoverGridSettings.GetElementsByTagName("column").Cast<System.Xml.XmlElement>()
+				.OrderBy(o => int.Parse(o.GetAttribute("position"))).Select(o => o.GetAttribute("name")).ToArray();
+			try
+			{
+				string[] order;
+				using (var form = new Form { Size = new Size(1000, 500) })
+				{
+					var grid = ShowView(form).Controls.Find("Grid", true).OfType<DataGridView>().Single();
+					grid.Columns["TimeColumn"].DisplayIndex = 2; // as a header drag's drop does; Mono places it itself
+					order = grid.Columns.Cast<DataGridViewColumn>().OrderBy(o => o.DisplayIndex).Select(o => o.Name).ToArray();
+				}
+				Assert.Equal(order, positions());
+
+				using (var form = new Form { Size = new Size(1000, 500) })
+					ShowView(form);
+				Assert.Equal(order, positions());
+			}
+			finally
+			{
+				Settings.Default.DiscoverGridSettings = saved;
+				Settings.Default.Save();
 			}
 		}
 

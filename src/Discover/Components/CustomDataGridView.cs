@@ -1101,8 +1101,8 @@ namespace NetSpot.Discover.Components
         }
 
         /// <summary>
-        /// Fires for every column shifted by a move, so each saved position stays in step with the
-        /// grid.
+        /// Stores the display index of every column, not only the event's: under Mono the event
+        /// fires for the moved column alone, though the columns it shifts change too.
         /// </summary>
         protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
         {
@@ -1110,7 +1110,10 @@ namespace NetSpot.Discover.Components
 
             if (IsConfigurationRestored)
             {
-                Configuration.Columns[e.Column.Name].Position = e.Column.DisplayIndex;
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    Configuration.Columns[column.Name].Position = column.DisplayIndex;
+                }
                 Configuration.Save();
             }
         }

@@ -640,8 +640,9 @@ namespace NetSpot.Discover.Details
             // network that is already selected is not picked again, and no extra refresh runs.
             if ( this.DropDownList.Items.Contains ( item ) && !( this.DropDownList.SelectedItem as Item ).Equals ( item ) ) {
                 // Setting the index raises SelectedIndexChanged, which loads the network into the
-                // grid and summary.
-                this.DropDownList.SelectedIndex = this.Items.IndexOf ( item );
+                // grid and summary. The index is taken from the drop-down itself, since Items may
+                // have been sorted again after the list was filled.
+                this.DropDownList.SelectedIndex = this.DropDownList.Items.IndexOf ( item );
             }
         }
 
