@@ -853,8 +853,7 @@ namespace NetSpot
             {
                 vertex = null;
 
-                // The first point found within the radius is returned, not the nearest one,
-                // because the loop breaks on the first match.
+                // The nearest point within the radius is returned: each match narrows the radius.
                 foreach (Vertex item in m_ScanPoints)
                 {
                     Double length = (item.Location - location).Length;
@@ -863,8 +862,6 @@ namespace NetSpot
                     {
                         radius = length;
                         vertex = item;
-
-                        break;
                     }
                 }
             }

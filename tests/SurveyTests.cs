@@ -200,6 +200,16 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void AScanPointIsFoundAsTheNearestOneWithinTheRadius()
+		{
+			var snapshot = Snapshot(0);
+			snapshot.AddPoint(new Vertex(new Vector(100, 100), ScanAt(new Point(100, 100))));
+			var near = new Vertex(new Vector(108, 100), ScanAt(new Point(108, 100)));
+			snapshot.AddPoint(near);
+			Assert.Same(near, snapshot.GetVertexIn(new Vector(108, 100), 12));
+		}
+
+		[Fact]
 		public void CalibrationScaleKeepsTheGuessAreaInMetres()
 		{
 			var snapshot = new SurveyData(new Bitmap(100, 100));
