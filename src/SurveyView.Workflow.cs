@@ -131,15 +131,6 @@ namespace NetSpot
                         // order as the project, and indexing by menu position in
                         // ZoneListMenuStrip_ItemClicked relies on it.
                         m_ProjectManagement.CurrentProject.Sort((x, y) => x.Name.CompareTo(y.Name));
-                        m_ProjectManagement.CurrentZone = newZone;
-                        m_ProjectManagement.CurrentSnapshot = newSurveyData;
-
-                        AdjustZoneListControls();
-                        AdjustSnapshotListControls();
-
-                        // The mode is set before the rotation question, so the map is already
-                        // shown when the dialog appears.
-                        ViewMode = modeToSet;
 
                         // issue if the picture is oriented with length > width ====> ask about rotation
                         if (newSurveyData.MapSize.Width < newSurveyData.MapSize.Height)
@@ -164,6 +155,16 @@ namespace NetSpot
                                 this.SurveyWorkView.Invalidate();
                             }
                         }
+
+                        // The snapshot is made current after the rotation question, so the work
+                        // view takes its canvas size from the turned map.
+                        m_ProjectManagement.CurrentZone = newZone;
+                        m_ProjectManagement.CurrentSnapshot = newSurveyData;
+
+                        AdjustZoneListControls();
+                        AdjustSnapshotListControls();
+
+                        ViewMode = modeToSet;
                     }
                 }
             }

@@ -98,6 +98,32 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void AMapTurnedAtZoneCreationGivesTheWorkViewItsTurnedSize()
+		{
+			var view = new SurveyView();
+			var page = Field<ZoneCreationPageControl>(view, "ZoneCreationPage");
+			view.CreateProject();
+			var path = Path.GetTempFileName();
+			try {
+				new Bitmap(300, 600).Save(path, ImageFormat.Png);
+				Call(page, "LoadMapFile", path);
+			} finally {
+				File.Delete(path);
+			}
+			// The rotation question is modal: it is answered (turn clockwise) from within its own message loop.
+			using (var timer = new Timer { Interval = 50 }) {
+				timer.Tick += (sender, e) => {
+					foreach (var question in Application.OpenForms.OfType<RotateQuestionForm>().ToList())
+						question.DialogResult = DialogResult.Yes;
+				};
+				timer.Start();
+				Call(view, "buttonSurveySettingsContinue_Click", null, EventArgs.Empty);
+			}
+			Assert.Equal(new Size(600, 300), view.ProjectManagement.CurrentSnapshot.MapSize);
+			Assert.Equal(new Size(600, 300), Field<Size>(view.SurveyWorkView, "m_CanvasSize"));
+		}
+
+		[Fact]
 		public void ImportTakesOnlyZonesWithCheckedSnapshots()
 		{
 			var pm = new ProjectManagement();
