@@ -1542,6 +1542,7 @@ namespace NetSpot
           this.m_UniversalBalloon.Hide();
           this.UpdateHeatmap();
           this.UpdateOverlayImages();
+          DataChangedNotification?.Invoke();
       }
 
     private void InitInfoPopup()

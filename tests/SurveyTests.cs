@@ -426,6 +426,26 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void RemovingAScanPointFromItsMenuRefreshesTheNetworkListAndUndo()
+		{
+			using (var form = new Form())
+			{
+				var view = ShowView(form);
+				var snapshot = Snapshot(1);
+				Call(view, "SetProject", NewProject(snapshot));
+				var tree = Get<TreeView>(view, "NetworksTreeView");
+				var undo = Get<Control>(view, "m_Undo_Button");
+				Assert.NotEmpty(tree.Nodes);
+				Assert.True(undo.Enabled);
+				var menu = new ScanPointContextControl { Tag = snapshot.AllScanPoints.Single() };
+				Call(view.SurveyWorkView, "ScanPointContextControl_RemoveRequested", menu, EventArgs.Empty);
+				Assert.Equal(0, snapshot.ScanPointCount);
+				Assert.Empty(tree.Nodes);
+				Assert.False(undo.Enabled);
+			}
+		}
+
+		[Fact]
 		public void AutosaveBacksUpAChangedProjectOncePerIntervalAndNeverWhenOff()
 		{
 			var saved = Properties.Settings.Default.SurveyAutosaveTimeSpan;
