@@ -162,6 +162,14 @@ namespace NetSpot
 
             // Fill networks list
             var groups = GetGroups(snapshot);
+            // Every network gets its Rssi refreshed from the scan result, whatever the grouping.
+            if (result != null)
+                foreach (var network in groups.Values.SelectMany(o => o))
+                {
+                    var resultNetwork = result.GetNetworkByBssid(network.BSSID);
+                    if (resultNetwork != null)
+                        network.Rssi = resultNetwork.Rssi;
+                }
 
             // BeginUpdate/EndUpdate suppress repainting while the whole tree is cleared and
             // refilled, avoiding flicker.
@@ -236,15 +244,6 @@ namespace NetSpot
                 
                 foreach (var network in networks)
                 {
-                    // Only networks under the ungrouped node get their Rssi refreshed from the
-                    // scan result here.
-                    if (result != null)
-                    {
-                        var resultNetwork = result.GetNetworkByBssid(network.BSSID);
-                        if (resultNetwork != null)
-                            network.Rssi = resultNetwork.Rssi;
-                    }
-
                     string alias;
                     snapshot.AliasList.TryGetValue(network.BSSID, out alias);
 

@@ -446,6 +446,25 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void TheNetworkListShowsTheLastScanWhateverTheGrouping()
+		{
+			using (var form = new Form())
+			{
+				var view = ShowView(form);
+				var snapshot = Snapshot();
+				Call(view, "SetProject", NewProject(snapshot));
+				view.NetworksGroupingType = SurveyView.GroupingType.Channel;
+				var scan = ScanAt(new Point(380, 280));
+				Call(view, "UpdateListWithData", snapshot, scan);
+				var networks = Get<TreeView>(view, "NetworksTreeView").Nodes.Cast<TreeNode>().SelectMany(o => o.Nodes.Cast<TreeNode>())
+					.Select(o => (WlanNetwork)o.Tag).ToList();
+				Assert.Equal(2, networks.Count);
+				foreach (var network in networks)
+					Assert.Equal(scan.GetNetworkByBssid(network.BSSID).Rssi, network.Rssi);
+			}
+		}
+
+		[Fact]
 		public void AutosaveBacksUpAChangedProjectOncePerIntervalAndNeverWhenOff()
 		{
 			var saved = Properties.Settings.Default.SurveyAutosaveTimeSpan;
