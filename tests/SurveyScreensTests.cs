@@ -98,6 +98,22 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void AnEmptiedZoneNameGivesBackTheLastOneAndTheZoneIsMade()
+		{
+			var view = new SurveyView();
+			var page = Field<ZoneCreationPageControl>(view, "ZoneCreationPage");
+			view.CreateProject();
+			Field<RadioButton>(page, "m_Sample_RadioButton").Checked = true;
+			var name = Field<TextBox>(page, "m_ZoneName_TextBox");
+			name.Text = "Hall";
+			name.Text = "";
+			Call(view, "buttonSurveySettingsContinue_Click", null, EventArgs.Empty);
+			Assert.Equal("Hall", view.ProjectManagement.CurrentZone.Name);
+			Call(page, "ZoneName_TextBox_Validating", name, new CancelEventArgs());
+			Assert.Equal("Hall", name.Text);
+		}
+
+		[Fact]
 		public void AMapTurnedAtZoneCreationGivesTheWorkViewItsTurnedSize()
 		{
 			var view = new SurveyView();

@@ -31,6 +31,7 @@ namespace NetSpot.Survey
 
 		private AppearanceType m_Appearance;
 		private string m_ProjectName;
+		private string m_ZoneName;
 		private Image m_MapImage;
 		private MapUnits m_MapUnits;
 
@@ -89,7 +90,7 @@ namespace NetSpot.Survey
 
 		public string ZoneName
 		{
-			get { return m_ZoneName_TextBox.Text; }
+			get { return m_ZoneName; }
 			set { m_ZoneName_TextBox.Text = value; }
 		}
 
@@ -199,6 +200,21 @@ namespace NetSpot.Survey
 			// An empty name is refused: the last one given comes back.
 			if (String.IsNullOrWhiteSpace(m_ProjectName_TextBox.Text)) {
 				m_ProjectName_TextBox.Text = m_ProjectName;
+			}
+		}
+
+		private void ZoneName_TextBox_TextChanged(object sender, EventArgs args)
+		{
+			if (!String.IsNullOrWhiteSpace(m_ZoneName_TextBox.Text)) {
+				m_ZoneName = m_ZoneName_TextBox.Text;
+			}
+		}
+
+		private void ZoneName_TextBox_Validating(object sender, CancelEventArgs args)
+		{
+			// An empty name is refused: the last one given comes back.
+			if (String.IsNullOrWhiteSpace(m_ZoneName_TextBox.Text)) {
+				m_ZoneName_TextBox.Text = m_ZoneName;
 			}
 		}
 
@@ -336,6 +352,8 @@ namespace NetSpot.Survey
 			m_ProjectName_TextBox.Validating += new CancelEventHandler(ProjectName_TextBox_Validating);
 			m_ZoneName_TextBox.Anchor = AnchorStyles.Left;
 			m_ZoneName_TextBox.Width = 300;
+			m_ZoneName_TextBox.TextChanged += new EventHandler(ZoneName_TextBox_TextChanged);
+			m_ZoneName_TextBox.Validating += new CancelEventHandler(ZoneName_TextBox_Validating);
 			// 
 			// m_LocalFile_FlowLayoutPanel
 			// 
