@@ -265,6 +265,20 @@ namespace NetSpot.Tests
 				new VisualizationParameters(VisualizationType.Signal, new string[0], true)), new HashSet<int>()));
 		}
 
+		[Fact]
+		public void TheSurveyedRegionIsTheConvexHullOfTheScanPoints()
+		{
+			var snapshot = new SurveyData(new Bitmap(800, 600)) { GuessAreaDiameter = 40 };
+			var points = new[] { new Point(400, 200), new Point(560, 240), new Point(480, 280), new Point(600, 520),
+				new Point(640, 560), new Point(760, 120), new Point(280, 160) };
+			foreach (var p in points)
+				snapshot.AddPoint(new Vertex(new Vector(p.X, p.Y), ScanAt(p)));
+			WaitCalculable(snapshot);
+			var hull = snapshot.ConvexEnvelopeVertices.Single().Select(o => new Point((int)o.X, (int)o.Y));
+			Assert.Equal(points.Skip(3).OrderBy(o => o.X), hull.OrderBy(o => o.X));
+			Assert.True(new NetSpot.Core.Survey.Painter().GetSurveyedRegion(snapshot, 1).IsVisible(573, 453));
+		}
+
 		static T Get<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

@@ -104,9 +104,6 @@ namespace NetSpot.Survey.II
 		/// </summary>
 		private void Build(bool isConvexEnvelopeOnly)
 		{
-			// Local constants.
-			const double Epsilon = 1e-10;	// An accuracy with which to compare errors in floating point calculations.
-
 			// Local variables for triangulation.
 				List<Vertex> vertices	// A local vertices collection.
 					= new List<Vertex>(m_Vertices);
@@ -142,7 +139,7 @@ namespace NetSpot.Survey.II
 				// Save convex envelope vertex, if the envelope is not closed yet.
 				if (!convexEnvelopeClosed) {
 					// The end vertex is added before it is known to stay. It is removed below if
-					// the new vertex turns out to lie left of the last envelope segment.
+					// a conjugate vertex is found for the edge.
 					convexEnvelopeVertices.Add(edge.End);
 				}
 
@@ -188,14 +185,9 @@ namespace NetSpot.Survey.II
 					// Closure check. We delete out-of-date information
 					// about convex envelope vertices.
 					if (!convexEnvelopeClosed) {
-						// The edge variable is reused. The popped edge is no longer needed at this
-						// point.
-						edge = new Edge(
-							convexEnvelopeVertices[convexEnvelopeVertices.Count - 2],
-							convexEnvelopeVertices[convexEnvelopeVertices.Count - 1]);
-						if (edge.IsOnLeft(vertex, Epsilon)) {
-							convexEnvelopeVertices.RemoveAt(convexEnvelopeVertices.Count - 1);
-						}
+						// A triangle lies left of the popped edge, so the edge is not on the
+						// envelope and its end vertex added above goes.
+						convexEnvelopeVertices.RemoveAt(convexEnvelopeVertices.Count - 1);
 					}
 				} else {
 					// Closure check. At this point convex envelope begin and end both have
