@@ -233,7 +233,8 @@ namespace NetSpot
 		}
 
 		/// <summary>
-		/// One exporter for the open project: the wizard keeps its last parameters on it for the next opening.
+		/// One exporter for the open project: the wizard keeps its last parameters on it for the next opening;
+		/// the zones and snapshots it reports are the project's as they are at each opening.
 		/// </summary>
 		internal Exporter GetSurveyExporter(ProjectManagement projectManagement)
 		{

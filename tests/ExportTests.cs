@@ -205,14 +205,28 @@ namespace NetSpot.Tests
 		[Fact]
 		public void WizardKeepsTheParametersOfASuccessfulExportForTheNextOpening()
 		{
-			using (var form = RunWizard(Program.Base.GetSurveyExporter(pm), dir))
+			var exporter = Program.Base.GetSurveyExporter(pm);
+			exporter.Parameters.AdvancedExportParameters.ReportInformation.Customer = "ACME";
+			using (var form = RunWizard(exporter, dir))
 				Assert.Equal(100, form.ProgressPageView.ProgressPercentage);
 			Assert.Single(Directory.GetFiles(dir, "*.csv"));
+			// A zone added after that opening is in the next one's options tree and quick export.
+			var zone = ProjectManagement.OpenSampleProject(SampleProject.SingleFamilyHouse)[0];
+			pm.CurrentProject.Add(zone);
+			foreach (SurveyData s in zone)
+				SurveyTests.WaitCalculable(s);
 			using (var form = new ExportForm())
 			{
 				new ExportPresenter(form, Program.Base.GetSurveyExporter(pm));
 				Assert.Equal(dir, form.MainPageView.CsvReportDirDialog.SelectedPath);
+				Assert.Equal("ACME", form.AdvancedExportPageView.ReportInformation.Customer);
+				Assert.Contains(zone, form.AdvancedExportOptionsPageView.ReportOptions.Zones.Select(o => o.Tag));
 			}
+			var file = Path.Combine(dir, "quick.pdf");
+			exporter.Parameters = Quick(exporter, file);
+			Wait(exporter.Run());
+			int sections = 1 + Snapshots().Sum(s => 2 + ApListPages(s));
+			Assert.Equal(1 + (sections + 39) / 40 + sections, PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount);
 			// Another project opens with its own defaults.
 			pm.CurrentProject = ProjectManagement.OpenSampleProject(SampleProject.SingleFamilyHouse);
 			Assert.Null(Program.Base.GetSurveyExporter(pm).Parameters.CsvExportParameters.DirPath);

@@ -71,7 +71,11 @@ namespace NetSpot.Survey.Export.PDF {
             this.View.MainPageView.CsvExportParameters = ps.CsvExportParameters;
             this.View.MainPageView.AdvancedReportDirDialog.SelectedPath = ps.AdvancedExportParameters.DirPath;
             this.View.AdvancedExportPageView.ReportInformation = ps.AdvancedExportParameters.ReportInformation;
-            this.View.AdvancedExportOptionsPageView.ReportOptions = ps.AdvancedExportParameters.ReportOptions;
+            ReportOptions options = ps.AdvancedExportParameters.ReportOptions;
+            // The tree lists the project's zones and snapshots as they are now, not as they were
+            // when the kept parameters were made.
+            options.Zones = this.Exporter.DefaultParameters.AdvancedExportParameters.ReportOptions.Zones;
+            this.View.AdvancedExportOptionsPageView.ReportOptions = options;
         }
 
         /// <summary>

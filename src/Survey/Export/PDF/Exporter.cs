@@ -55,7 +55,6 @@ namespace NetSpot.Survey.Export.PDF {
             }
             this.m_ProjectManagement = projectManagement;
             this.m_Project = projectManagement.CurrentProject;
-            this.DefaultParameters = CreateDefaultParameters(this.m_Project);
             this.Parameters = this.DefaultParameters;
         }
 
@@ -63,7 +62,10 @@ namespace NetSpot.Survey.Export.PDF {
 
         public ExportParameters Parameters { get; set; }
 
-        public ExportParameters DefaultParameters { get; }
+        /// <summary>
+        /// Built on each read, so they hold the project's zones and snapshots as they are then.
+        /// </summary>
+        public ExportParameters DefaultParameters => CreateDefaultParameters(this.m_Project);
 
         public int TotalProgress { get; private set; }
 
