@@ -154,6 +154,29 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void PreferencesSliderTurnedWithTheWheelIsSaved()
+		{
+			var count = Properties.Settings.Default.SurveyScanCount;
+			try
+			{
+				using (var tab = new Preferences.SurveyTabControl())
+				{
+					var bar = (Controls.TrackBar)tab.Controls.Find("m_ScanCount_TrackBar", true)[0];
+					typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic)
+						.Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, bar.Value > bar.Minimum ? -120 : 120) });
+
+					Assert.NotEqual(count, bar.Value);
+					Assert.Equal(bar.Value, Properties.Settings.Default.SurveyScanCount);
+				}
+			}
+			finally
+			{
+				Properties.Settings.Default.SurveyScanCount = count;
+				Properties.Settings.Default.Save();
+			}
+		}
+
+		[Fact]
 		public void TreeViewPerformCheckReportsAUserActionOnlyForThatNode()
 		{
 			var tree = new NetSpotTreeView { CheckBoxes = true };

@@ -5,7 +5,7 @@ namespace NetSpot.Controls
 {
 	/// <summary>
 	/// A TrackBar that raises ValueFixed when the user lets go of the mouse or key after changing
-	/// the value, so a change is acted on once rather than at every step.
+	/// the value, or turns the mouse wheel, so a change is acted on once rather than at every step.
 	/// </summary>
 	public class TrackBar : System.Windows.Forms.TrackBar
 	{
@@ -25,6 +25,13 @@ namespace NetSpot.Controls
 				m_StartValue = Value;
 			}
 			base.OnKeyDown(e);
+		}
+
+		protected override void OnMouseWheel(MouseEventArgs e)
+		{
+			m_StartValue = Value;
+			base.OnMouseWheel(e);
+			Fix();
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)

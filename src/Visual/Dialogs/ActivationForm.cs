@@ -240,10 +240,10 @@ namespace NetSpot.Visual.Dialogs {
           EventArgs args) {
             ImageButton button = (sender as ImageButton);
 
-            // DialogResult and Close come before ActivateRequested, so handlers already see the
-            // dialog's result set.
+            // DialogResult (OK) and Close come before ActivateRequested, so handlers already see
+            // the dialog's result set.
             if (button != null) {
-                this.DialogResult = button.DialogResult;
+                this.DialogResult = DialogResult.OK;
 
                 this.Close();
 
