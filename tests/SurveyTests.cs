@@ -152,6 +152,26 @@ namespace NetSpot.Tests
 			Assert.Null(ProjectManagement.OpenProject(new MemoryStream(new byte[] { 1, 2, 3 })));
 		}
 
+		[Serializable]
+		class NotAProjectPart
+		{
+			public static int Built;
+
+			[OnDeserialized]
+			void OnBuilt(StreamingContext context) { Built++; }
+		}
+
+		[Fact]
+		public void AFileOfOtherTypesIsRefusedBeforeTheyAreBuilt()
+		{
+			var stream = new MemoryStream();
+			new BinaryFormatter().Serialize(stream, new List<NotAProjectPart> { new NotAProjectPart() });
+			stream.Position = 0;
+
+			Assert.Null(ProjectManagement.OpenProject(stream));
+			Assert.Equal(0, NotAProjectPart.Built);
+		}
+
 		[Fact]
 		public void ZoneCollectsSnapshotChangesAndKeepsSnapshotNamesUnique()
 		{

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 
@@ -15,6 +17,12 @@ namespace NetSpot.Survey.Serialization
                                                                               {"NetSpot.DataPoint", "NetSpot.Survey.II.Vertex"},
                                                                               {"NetSpot.Survey.DataPoint", "NetSpot.Survey.II.Vertex"},
                                                                           };
+
+        // The types a project file is made of; the binder refuses every other type, so that a
+        // file cannot make the formatter build objects that are no part of a project.
+        private static List<Type> ProjectTypes = new List<Type> { typeof(string), typeof(DateTime), typeof(Bitmap), typeof(PointF),
+                                                                  typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>),
+                                                                  EqualityComparer<string>.Default.GetType().GetGenericTypeDefinition() };
 
         public override Type BindToType(string assemblyName, string typeName)
         {
@@ -41,7 +49,20 @@ namespace NetSpot.Survey.Serialization
                 }
             }
 
-            return Type.GetType(typeName + ", " + assemblyName);
+            var type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !IsProjectType(type))
+                throw new SerializationException("The type " + typeName + " is not part of a project.");
+            return type;
+        }
+
+        private static bool IsProjectType(Type type)
+        {
+            if (type.IsArray)
+                return IsProjectType(type.GetElementType());
+            if (type.IsGenericType)
+                return ProjectTypes.Contains(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsProjectType);
+            return type.IsPrimitive || ProjectTypes.Contains(type)
+                || (type.Assembly == typeof(OldProjectSerializationBinder).Assembly && !typeof(Delegate).IsAssignableFrom(type));
         }
     }
 }
