@@ -286,6 +286,25 @@ namespace NetSpot.Tests
 		}
 
 		[Fact]
+		public void TheSurveyedRegionImageForExportMarksEachScanPoint()
+		{
+			var snapshot = Snapshot(1);
+			var marker = NetSpot.Properties.Resources.Srv_Point_12x18;
+			try
+			{
+				using (var g = Graphics.FromImage(marker))
+					g.Clear(Color.Red);
+				var image = (Bitmap)NetSpot.Survey.Painter.GetSurveyedRegionImage(snapshot.MapSize, snapshot, ScanPointMarkerStyle.Simple, false);
+				Assert.Equal(Color.Red.ToArgb(), image.GetPixel(40, 38).ToArgb());
+			}
+			finally
+			{
+				using (var g = Graphics.FromImage(marker))
+					g.Clear(Color.Transparent);
+			}
+		}
+
+		[Fact]
 		public void TheSurveyedRegionIsTheConvexHullOfTheScanPoints()
 		{
 			var snapshot = new SurveyData(new Bitmap(800, 600)) { GuessAreaDiameter = 40 };

@@ -47,7 +47,8 @@ namespace NetSpot.Survey
 
 				Image image;
 				Size markerSize;
-				Image marker2;
+				Image marker2 = null;
+				int tip = 0;
 
 				int renderingScale = 8;
 
@@ -59,9 +60,11 @@ namespace NetSpot.Survey
 				{
 				case ScanPointMarkerStyle.Simple:
 					marker2 = useScaled ? Resources.Srv_Point_24x36 : Resources.Srv_Point_12x18;
+					tip = 19;
 						break;
 				case ScanPointMarkerStyle.Detailed:
 						marker2 = useScaled ? Resources.Srv_DetailedPoint_64x82 : Resources.Srv_DetailedPoint_32x41;
+						tip = 21;
 						break;
 				default:
 						break;
@@ -77,6 +80,13 @@ namespace NetSpot.Survey
 
 					image = RenderSurveyedRegionImage(markerSize, snapshot);
 					g.DrawImage(image, g.ClipBounds);
+
+					// Each marker's tip, 19/24 of its height down (21/24 for detailed), sits on its
+					// scan point; the size is given so the low resolution does not shrink it.
+					if (marker2 != null)
+						foreach (var vertex in snapshot.AllScanPoints)
+							g.DrawImage(marker2, new Rectangle((int)(vertex.X * size.Width / snapshot.MapSize.Width) - marker2.Width / 2,
+								(int)(vertex.Y * size.Height / snapshot.MapSize.Height) - tip * marker2.Height / 24, marker2.Width, marker2.Height));
 
 				}
 			}
