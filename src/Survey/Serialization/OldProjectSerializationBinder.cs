@@ -20,7 +20,7 @@ namespace NetSpot.Survey.Serialization
 
         // The types a project file is made of; the binder refuses every other type, so that a
         // file cannot make the formatter build objects that are no part of a project.
-        private static List<Type> ProjectTypes = new List<Type> { typeof(string), typeof(DateTime), typeof(Bitmap), typeof(PointF),
+        private static List<Type> ProjectTypes = new List<Type> { typeof(string), typeof(Bitmap), typeof(PointF),
                                                                   typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>),
                                                                   EqualityComparer<string>.Default.GetType().GetGenericTypeDefinition() };
 
